@@ -1,0 +1,36 @@
+using System.Runtime.InteropServices;
+
+namespace DorroRo.Domain
+{
+	/// <summary>
+	/// List view over native indication group handles with the matching native item, count and
+	/// release calls.
+	/// </summary>
+	public class IndicationGroupList : AbstractDalverexList<IndicationGroup>
+    {
+        [DllImport("dorroro.dll")]
+        internal static extern int IndicationGroupList_getItem(int list, int index);
+
+        [DllImport("dorroro.dll")]
+        internal static extern int IndicationGroupList_getCount(int list);
+
+        [DllImport("dorroro.dll")]
+        internal static extern void IndicationGroupList_release(int list);
+
+        internal IndicationGroupList(int pointer) : 
+            base(
+                pointer,
+                IndicationGroupList_getItem,
+                IndicationGroupList_getCount,
+                IndicationGroupList_release
+                ) {}
+
+        /// <summary>
+        /// Wraps each native item handle in a new IndicationGroup.
+        /// </summary>
+        internal override IndicationGroup GetInstance(int value)
+        {
+            return new IndicationGroup(value);
+        }
+    }
+}
