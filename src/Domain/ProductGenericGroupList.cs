@@ -1,0 +1,28 @@
+using System.Runtime.InteropServices;
+
+namespace DorroRo.Domain
+{
+    /// <summary>
+    /// Typed list over a native list handle; each item is wrapped as ProductGenericGroup.
+    /// </summary>
+    public class ProductGenericGroupList : AbstractDalverexList<ProductGenericGroup>
+    {
+        [DllImport("dorroro.dll")]
+        internal static extern int ProductGenericGroupList_getItem(int list, int index);
+
+        [DllImport("dorroro.dll")]
+        internal static extern int ProductGenericGroupList_getCount(int list);
+
+        [DllImport("dorroro.dll")]
+        internal static extern void ProductGenericGroupList_release(int list);
+
+        internal ProductGenericGroupList(int pointer) : base(pointer, ProductGenericGroupList_getItem, ProductGenericGroupList_getCount, ProductGenericGroupList_release)
+        {
+        }
+
+        internal override ProductGenericGroup GetInstance(int value)
+        {
+            return new ProductGenericGroup(value);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Runtime.InteropServices;
+
+namespace DorroRo.Domain
+{
+    /// <summary>
+    /// Typed list over a native list handle; each item is wrapped as ProductRange.
+    /// </summary>
+    public class ProductRangeList : AbstractDalverexList<ProductRange>
+    {
+        [DllImport("dorroro.dll")]
+        internal static extern int ProductRangeList_getItem(int list, int index);
+
+        [DllImport("dorroro.dll")]
+        internal static extern int ProductRangeList_getCount(int list);
+
+        [DllImport("dorroro.dll")]
+        internal static extern void ProductRangeList_release(int list);
+
+        internal ProductRangeList(int pointer) : base(pointer, ProductRangeList_getItem, ProductRangeList_getCount, ProductRangeList_release)
+        {
+        }
+
+        internal override ProductRange GetInstance(int value)
+        {
+            return new ProductRange(value);
+        }
+    }
+}
