@@ -28,7 +28,7 @@ namespace DorroRo.Tests
         public void TwoSessionsAnswerFromTheirOwnData()
         {
             using var ald = Data.Open("ald.txt");
-            using var sample = new DorroRoProvider(System.IO.Path.Combine(System.AppContext.BaseDirectory, "../../../../../stubs/dorroro/sample.txt"));
+            using var sample = Data.Open("sample.txt");
             Assert.Equal("Diabetes", ald.AldService.SearchById(2).Name);
             Assert.Equal("Diabetes type 1 and type 2", sample.AldService.SearchById(2).Name);
         }
