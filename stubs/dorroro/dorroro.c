@@ -521,7 +521,7 @@ static int hmk_map(int s, const char **keys, int n)
       const char *names[] = {#o, "TypedIndicationList"}; int vals[] = {find(v, #o, id), l}; return l ? mkrec(v, #bt, 2, names, vals) : 0; }
 /* compositions of a product or UCD, of the given substance types (none given: all) */
 #define COMPOSITIONS(fn, f) int fn(int v, int id, const int *types, int n) \
-    { int l = FIND(Composition, 0, COND(HOLDS, #f, &id, 1), COND(ANYOF, "SubstanceType", types, n)); \
+    { int l = FIND(Composition, 0, COND(HOLDS, #f, &id, 1), COND(ANYOF, "Type", types, n)); \
       const char *names[] = {"Item", "Compositions"}; int vals[] = {id, l}, c = l ? mkrec(v, "ItemCompositionsCouple", 2, names, vals) : 0; \
       return c ? mklist(v, &c, 1) : 0; }
 

@@ -30,7 +30,7 @@ NAMED(AllergyService_searchByName, Allergy, 0)
 BY(AllergyService_searchByProductId, Allergy, ProductId)
 PAIRS_IN(AllergyService_searchCommonNameGroupAllergyClassAlerts, CommonNameGroup, AllergyId, Allergy, CommonNameGroupAllergyCouple, CommonNameGroupAllergyCouples)
 PAIRS_IN(AllergyService_searchCommonNameGroupAllergyMoleculeAlerts, CommonNameGroup, MoleculeId, Molecule, CommonNameGroupMoleculeCouple, CommonNameGroupMoleculeCouples)
-BY(AllergyService_searchLinkedAllergyByAllergyId, Allergy, LinkedAllergyId)
+BY(AllergyService_searchLinkedAllergyByAllergyId, Allergy, AllergyId)
 
 /* ApparatusService */
 ONE(ApparatusService_searchById, Apparatus, Id)
@@ -113,20 +113,20 @@ DOCS_TYPED(DocumentService_getDocumentsByDocumentTypesForUcdId, UcdId)
 DOCS_OF(DocumentService_getFitForPackId, PackId, Fit)
 DOCS_OF(DocumentService_getFitForProductId, ProductId, Fit)
 DOCS_OF(DocumentService_getFitForUcdId, UcdId, Fit)
-DOCS_OF(DocumentService_getMonoForPackId, PackId, Mono)
-DOCS_OF(DocumentService_getMonoForPackageId, PackageId, Mono)
-DOCS_OF(DocumentService_getMonoForProductId, ProductId, Mono)
-DOCS_OF(DocumentService_getMonoForUcdId, UcdId, Mono)
+int DocumentService_getMonoForPackId(int v, int id) { const char *k = "Mono"; return FIND(Document, 1, COND(HOLDS, "PackId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+int DocumentService_getMonoForPackageId(int v, int id) { const char *k = "Mono"; return FIND(Document, 1, COND(HOLDS, "PackageId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+int DocumentService_getMonoForProductId(int v, int id) { const char *k = "Mono"; return FIND(Document, 1, COND(HOLDS, "ProductId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+int DocumentService_getMonoForUcdId(int v, int id) { const char *k = "Mono"; return FIND(Document, 1, COND(HOLDS, "UcdId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
 DOCS_OF(DocumentService_getPgrForPackId, PackId, Pgr)
 DOCS_OF(DocumentService_getPgrForProductId, ProductId, Pgr)
 DOCS_OF(DocumentService_getPgrForUcdId, UcdId, Pgr)
 DOCS_OF(DocumentService_getPttForPackId, PackId, Ptt)
 DOCS_OF(DocumentService_getPttForProductId, ProductId, Ptt)
 DOCS_OF(DocumentService_getPttForUcdId, UcdId, Ptt)
-DOCS_OF(DocumentService_getVdfForPackId, PackId, Vdf)
-DOCS_OF(DocumentService_getVdfForPackageId, PackageId, Vdf)
-DOCS_OF(DocumentService_getVdfForProductId, ProductId, Vdf)
-DOCS_OF(DocumentService_getVdfForUcdId, UcdId, Vdf)
+int DocumentService_getVdfForPackId(int v, int id) { const char *k = "Vdf"; return FIND(Document, 1, COND(HOLDS, "PackId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+int DocumentService_getVdfForPackageId(int v, int id) { const char *k = "Vdf"; return FIND(Document, 1, COND(HOLDS, "PackageId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+int DocumentService_getVdfForProductId(int v, int id) { const char *k = "Vdf"; return FIND(Document, 1, COND(HOLDS, "ProductId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+int DocumentService_getVdfForUcdId(int v, int id) { const char *k = "Vdf"; return FIND(Document, 1, COND(HOLDS, "UcdId", &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
 DOCS(DocumentService_searchByCommonNameGroupId, CommonNameGroupId)
 ONE(DocumentService_searchById, Document, Id)
 
@@ -288,7 +288,7 @@ BY(UcdService_searchByCompanyId, Ucd, CompanyId)
 int UcdService_searchByCompanyIdAndType(int v, int id, int type) { char t[24]; snprintf(t, 24, "%d", type); return FIND(Ucd, 0, COND(HOLDS, "CompanyId", &id, 1), COND(OPT, "CompanyType", 0, 0, t)); }
 ONE(UcdService_searchById, Ucd, Id)
 IDS(UcdService_searchByIds, Ucd, Id)
-int UcdService_searchByIndicationLESCode(int v, const char *s, int number, int size) { return page(v, "PagedResultUcd", "Ucd", &COND(STREQ, "IndicationLesCode", 0, 1, 0, &s), 1, number, size); }
+int UcdService_searchByIndicationLESCode(int v, const char *s, int number, int size) { return page(v, "PagedResultUcd", "Ucd", &COND(STREQ, "IndicationLESCode", 0, 1, 0, &s), 1, number, size); }
 int UcdService_searchByIndicatorIds(int v, const int *a, int n, int op, int number, int size) { return page(v, "PagedResultUcd", "Ucd", &COND(op ? HOLDS : ALLOF, "IndicatorId", a, n), 1, number, size); }
 NAMED(UcdService_searchByName, Ucd, 0)
 int UcdService_searchByNameWithPagedResult(int v, const char *s, const int *ms, int nms, int number, int size)
