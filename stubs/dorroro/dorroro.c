@@ -279,6 +279,13 @@ static int page(int s, const char *pagetype, const char *type, const Cond *c, in
     return n == 0 ? 0 : mkrec(s, pagetype, 2, names, vals);
 }
 
+static int couple(int s, const char *type, const char *left, int a, const char *right, int b)
+{
+    const char *names[] = {left, right};
+    int vals[] = {a, b};
+    return mkrec(s, type, 2, names, vals);
+}
+
 /* Couples of the given records with the records that their field names, of those given. */
 static int pairs(int s, const char *type, const char *left, const int *ids, int n, const char *f,
                  const char *other, const int *oids, int on, const char *right, const char *ctype)
@@ -287,11 +294,7 @@ static int pairs(int s, const char *type, const char *left, const int *ids, int 
     for (int i = 0; i < n; i++)
         for (int j = 0; j < on; j++) {
             int a = find(s, type, ids[i]), b = find(s, other, oids[j]);
-            if (a && b && holds(a, f, oids[j])) {
-                const char *names[] = {left, right};
-                int vals[] = {a, b};
-                c[nc++] = mkrec(s, ctype, 2, names, vals);
-            }
+            if (a && b && holds(a, f, oids[j])) c[nc++] = couple(s, ctype, left, a, right, b);
         }
     int h = nc ? mklist(s, c, nc) : 0;
     free(c);
@@ -310,11 +313,7 @@ static int same_pairs(int s, const char *type, const int *ids, int n, const char
             if (!a || !b || !v) continue;
             k = ids_of(v, t, 256);
             for (int m = 0; m < k; m++) shared |= holds(b, f, t[m]);
-            if (shared) {
-                const char *names[] = {left, right};
-                int vals[] = {a, b};
-                c[nc++] = mkrec(s, ctype, 2, names, vals);
-            }
+            if (shared) c[nc++] = couple(s, ctype, left, a, right, b);
         }
     int h = nc ? mklist(s, c, nc) : 0;
     free(c);
@@ -509,9 +508,9 @@ static int hmk_map(int s, const char **keys, int n)
     { return wrap(v, #bt, "Couples", pairs(v, #t, #t, a, n, #f, #o, b, m, #o, #ct)); }
 /* redundant interactions: couples of the given records that name a same interaction */
 #define SAME_PAIRS(fn, t, ct) int fn(int v, const int *a, int n) { return same_pairs(v, #t, a, n, "InteractionId", #t "1", #t "2", #ct); }
-/* documents of a product, pack or UCD: all, of a kind (their Type field), or of document types */
+/* documents of a product, pack or UCD: all, of a kind (their Type field; Mono and Vdf give one), or of document types */
 #define DOCS(fn, f) int fn(int v, int id) { return FIND(Document, 0, COND(HOLDS, #f, &id, 1)); }
-#define DOCS_OF(fn, f, kind) int fn(int v, int id) { const char *k = #kind; return FIND(Document, 0, COND(HOLDS, #f, &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
+#define DOCS_OF(fn, f, kind, one) int fn(int v, int id) { const char *k = #kind; return FIND(Document, one, COND(HOLDS, #f, &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
 #define DOCS_TYPED(fn, f) int fn(int v, const int *types, int n, int id) \
     { return FIND(Document, 0, COND(HOLDS, #f, &id, 1), COND(HOLDS, "DocumentType", types, n)); }
 /* typed indications: those of the given kinds (none given: all) */
