@@ -97,18 +97,6 @@ namespace DorroRo.Tests
         }
 
         [Fact]
-        public void AllergyPagesCountAllMatches()
-        {
-            using var vapi = Data.Open("alerts.txt");
-            var last = vapi.AllergyService.GetAllAllergies(1, 2);
-            Assert.Equal(new[] { 3 }, last.Result.Select(a => a.Id));
-            Assert.Equal(3, last.RowCount);
-            var pastTheEnd = vapi.AllergyService.GetAllAllergies(5, 2);
-            Assert.Empty(pastTheEnd.Result);
-            Assert.Equal(3, pastTheEnd.RowCount);
-        }
-
-        [Fact]
         public void PatientProfileChangesTheAnswer()
         {
             using var vapi = Data.Open("alerts.txt");

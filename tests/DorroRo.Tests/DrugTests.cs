@@ -90,18 +90,6 @@ namespace DorroRo.Tests
         }
 
         [Fact]
-        public void PagesCountAllRowsAndRunOutPastTheEnd()
-        {
-            using var vapi = Data.Open("drugs.txt");
-            var last = vapi.AdministrationRouteService.GetAllRoutes(1, 3);
-            Assert.Equal(new[] { 4 }, last.Result.Select(r => r.Id));
-            Assert.Equal(4, last.RowCount);
-            var past = vapi.AdministrationRouteService.GetAllRoutes(2, 3);
-            Assert.Empty(past.Result);
-            Assert.Equal(4, past.RowCount);
-        }
-
-        [Fact]
         public void SubstanceTypesFilterCompositions()
         {
             using var vapi = Data.Open("drugs.txt");

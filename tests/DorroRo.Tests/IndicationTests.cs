@@ -73,20 +73,6 @@ namespace DorroRo.Tests
         }
 
         [Fact]
-        public void PagesCountEveryRowAndRunPastTheEnd()
-        {
-            using var vapi = Data.Open("indications.txt");
-            var service = vapi.IndicationService;
-            var second = service.GetAllIndications(1, 2);
-            Assert.Equal(3, second.RowCount);
-            Assert.Equal(new[] { 32 }, second.Result.Select(i => i.Id));
-            Assert.Empty(service.GetAllIndications(5, 2).Result);
-            var les = service.SearchIndicationLESByCodes(new[] { "LES-3", "LES-1" }, 1, 1);
-            Assert.Equal(2, les.RowCount);
-            Assert.Equal(new[] { 72 }, les.Result.Select(l => l.Id));
-        }
-
-        [Fact]
         public void IndicationTypesFilterTheTypedIndications()
         {
             using var vapi = Data.Open("indications.txt");

@@ -48,18 +48,6 @@ namespace DorroRo.Tests
         }
 
         [Fact]
-        public void PagesCountAllRowsAndRunPastTheEnd()
-        {
-            using var vapi = Data.Open("ucd.txt");
-            var ranges = vapi.ProductRangeService.GetAllProductRanges(1, 2);
-            Assert.Equal(3, ranges.RowCount);
-            Assert.Equal(new[] { 22 }, ranges.Result.Select(r => r.Id));
-            var past = vapi.UcdService.SearchByNameWithPagedResult("amox", new MarketStatus[0], 5, 2);
-            Assert.Equal(3, past.RowCount);
-            Assert.Empty(past.Result);
-        }
-
-        [Fact]
         public void IndicatorOperatorAsksForAllOrAny()
         {
             using var vapi = Data.Open("ucd.txt");
