@@ -28,7 +28,10 @@ namespace DorroRo
 
         public void Dispose()
         {
-            DorroRoProvider_release(vapi);
+            if (vapi != 0)
+            {
+                DorroRoProvider_release(vapi);
+            }
             vapi = 0;
         }
 

@@ -38,7 +38,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            release(_pointer);
+            if (_pointer != 0)
+            {
+                release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -49,7 +49,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            AdaptedProductPagedResultDto_release(_pointer);
+            if (_pointer != 0)
+            {
+                AdaptedProductPagedResultDto_release(_pointer);
+            }
             this._pointer = 0;
         }
 

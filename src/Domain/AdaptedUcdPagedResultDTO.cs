@@ -48,7 +48,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            AdaptedUcdPagedResultDto_release(_pointer);
+            if (_pointer != 0)
+            {
+                AdaptedUcdPagedResultDto_release(_pointer);
+            }
             this._pointer = 0;
         }
 

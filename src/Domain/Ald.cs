@@ -40,7 +40,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            Ald_release(_pointer);
+            if (_pointer != 0)
+            {
+                Ald_release(_pointer);
+            }
             this._pointer = 0;
         }
 

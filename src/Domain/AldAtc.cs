@@ -37,7 +37,9 @@ public class AldAtc : DalverexBean {
     /// second time.
     /// </summary>
     public void Dispose() {
-        AldAtc_release(_pointer);
+        if (_pointer != 0) {
+            AldAtc_release(_pointer);
+        }
         _pointer = 0;
     }
 

@@ -75,7 +75,9 @@ public class Alert : DalverexBean {
     /// Clearing the handle prevents a double release from the finalizer.
     /// </summary>
     public void Dispose() {
-        Alert_release(_pointer);
+        if (_pointer != 0) {
+            Alert_release(_pointer);
+        }
         _pointer = 0;
     }
 

@@ -33,7 +33,9 @@ public class Allergy : DalverexBean {
     /// Zeroing the handle after release stops the finalizer from freeing it again.
     /// </summary>
     public void Dispose() {
-        Allergy_release(_pointer);
+        if (_pointer != 0) {
+            Allergy_release(_pointer);
+        }
         _pointer = 0;
     }
 

@@ -32,7 +32,9 @@ public class AllergyUnknownMoleculeAnalysis : DalverexBean {
     /// Zeroing the handle keeps the finalizer from releasing the same native object twice.
     /// </summary>
     public void Dispose() {
-        AllergyUnknownMoleculeAnalysis_release(_pointer);
+        if (_pointer != 0) {
+            AllergyUnknownMoleculeAnalysis_release(_pointer);
+        }
         _pointer = 0;
     }
 

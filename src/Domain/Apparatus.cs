@@ -33,7 +33,9 @@ public class Apparatus : DalverexBean {
     /// Zeroing the handle after release stops the finalizer from freeing it again.
     /// </summary>
     public void Dispose() {
-        Apparatus_release(_pointer);
+        if (_pointer != 0) {
+            Apparatus_release(_pointer);
+        }
         _pointer = 0;
     }
 

@@ -27,7 +27,7 @@ namespace DorroRo.Domain {
         /// Clearing the handle after release keeps the finalizer from freeing the same native
         /// object again.
         /// </summary>
-        public void Dispose() { Asmr_release(_pointer); _pointer = 0; }
+        public void Dispose() { if (_pointer != 0) { Asmr_release(_pointer); } _pointer = 0; }
         /// <summary>
         /// The native ANSI string is copied into a new managed string on every read.
         /// </summary>

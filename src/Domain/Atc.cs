@@ -23,7 +23,7 @@ namespace DorroRo.Domain {
         /// <summary>
         /// Setting the handle to zero stops the finalizer from releasing the native object again.
         /// </summary>
-        public void Dispose() { Atc_release(_pointer); _pointer = 0; }
+        public void Dispose() { if (_pointer != 0) { Atc_release(_pointer); } _pointer = 0; }
         /// <summary>
         /// A new managed string is copied from native memory on each read.
         /// </summary>

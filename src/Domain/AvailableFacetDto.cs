@@ -22,7 +22,7 @@ namespace DorroRo.Domain {
         /// <summary>
         /// Zeroing the handle after release prevents a second release by the finalizer.
         /// </summary>
-        public void Dispose() { AvailableFacetDto_release(_pointer); _pointer = 0; }
+        public void Dispose() { if (_pointer != 0) { AvailableFacetDto_release(_pointer); } _pointer = 0; }
         public String Label { get { return Marshal.PtrToStringAnsi(AvailableFacetDto_getLabel(_pointer)); } }
         public String Name { get { return Marshal.PtrToStringAnsi(AvailableFacetDto_getName(_pointer)); } }
         /// <summary>

@@ -22,7 +22,7 @@ namespace DorroRo.Domain {
         /// <summary>
         /// Clears the handle so the finalizer skips the release.
         /// </summary>
-        public void Dispose() { BiosimilarGroup_release(_pointer); _pointer = 0; }
+        public void Dispose() { if (_pointer != 0) { BiosimilarGroup_release(_pointer); } _pointer = 0; }
         public String Comment { get { return Marshal.PtrToStringAnsi(BiosimilarGroup_getComment(_pointer)); } }
         public int Id { get { return BiosimilarGroup_getId(_pointer); } }
         public String Name { get { return Marshal.PtrToStringAnsi(BiosimilarGroup_getName(_pointer)); } }

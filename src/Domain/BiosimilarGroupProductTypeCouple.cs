@@ -20,7 +20,7 @@ namespace DorroRo.Domain {
         /// <summary>
         /// Zeroing the handle prevents a second release by the finalizer.
         /// </summary>
-        public void Dispose() { BiosimilarGroupProductTypeCouple_release(_pointer); _pointer = 0; }
+        public void Dispose() { if (_pointer != 0) { BiosimilarGroupProductTypeCouple_release(_pointer); } _pointer = 0; }
         /// <summary>
         /// A zero group handle gives null. Otherwise each read builds a new wrapper around the
         /// handle.

@@ -29,7 +29,7 @@ namespace DorroRo.Domain {
         /// <summary>
         /// After release the handle is zero, which the finalizer checks before releasing.
         /// </summary>
-        public void Dispose() { Cim10_release(_pointer); _pointer = 0; }
+        public void Dispose() { if (_pointer != 0) { Cim10_release(_pointer); } _pointer = 0; }
         public String Code { get { return Marshal.PtrToStringAnsi(Cim10_getCode(_pointer)); } }
         public int Id { get { return Cim10_getId(_pointer); } }
         public String Name { get { return Marshal.PtrToStringAnsi(Cim10_getName(_pointer)); } }

@@ -27,7 +27,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            CommonNameGroupAllergyCouples_release(_pointer);
+            if (_pointer != 0)
+            {
+                CommonNameGroupAllergyCouples_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -33,7 +33,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            CommonNameGroupContraIndicationEpp_release(_pointer);
+            if (_pointer != 0)
+            {
+                CommonNameGroupContraIndicationEpp_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            CommonNameGroupIndication_release(_pointer);
+            if (_pointer != 0)
+            {
+                CommonNameGroupIndication_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -27,7 +27,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            CommonNameGroupMoleculeCouples_release(_pointer);
+            if (_pointer != 0)
+            {
+                CommonNameGroupMoleculeCouples_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            CompanyCompanyTypeCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                CompanyCompanyTypeCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -29,7 +29,9 @@ namespace DorroRo.Domain
         public void Dispose()
         {
             // Zeroing the handle after release keeps the finalizer from releasing it again.
-            Condition_release(_pointer);
+            if (_pointer != 0) {
+                Condition_release(_pointer);
+            }
             _pointer = 0;
         }
 

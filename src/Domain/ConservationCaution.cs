@@ -31,12 +31,14 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// Zeroing after release keeps the finalizer from releasing again, but a second Dispose
-        /// still passes zero to the native release.
+        /// Zeroing after release keeps the finalizer from releasing again, and a second Dispose
+        /// skips the zero handle.
         /// </summary>
         public void Dispose()
         {
-            ConservationCaution_release(_pointer);
+            if (_pointer != 0) {
+                ConservationCaution_release(_pointer);
+            }
             _pointer = 0;
         }
 

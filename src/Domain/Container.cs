@@ -35,12 +35,14 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// Releases without checking the handle, so a second Dispose passes zero to the native
+        /// Releases only a non-zero handle, so a second Dispose passes nothing to the native
         /// release.
         /// </summary>
         public void Dispose()
         {
-            Container_release(_pointer);
+            if (_pointer != 0) {
+                Container_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -35,7 +35,9 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            ContraIndication_release(_pointer);
+            if (_pointer != 0) {
+                ContraIndication_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -42,7 +42,9 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            ContraIndicationCim10Couple_release(_pointer);
+            if (_pointer != 0) {
+                ContraIndicationCim10Couple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -42,7 +42,9 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ContraIndicationEPPCouple_release(_pointer);
+            if (_pointer != 0) {
+                ContraIndicationEPPCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -34,12 +34,14 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// Zeroing after release keeps the finalizer from releasing again, but a second Dispose
-        /// still passes zero to the native release.
+        /// Zeroing after release keeps the finalizer from releasing again, and a second Dispose
+        /// skips the zero handle.
         /// </summary>
         public void Dispose()
         {
-            ContraIndicationProductCouple_release(_pointer);
+            if (_pointer != 0) {
+                ContraIndicationProductCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -52,9 +52,12 @@ namespace DorroRo.Domain
         /// reclaim the memory that the <see cref="DorroRo.Domain.ContraIndicationTypeCim10Tuple"/> was occupying.</remarks>
         public void Dispose()
         {
-            // Dispose does not check for a zero handle first, so a second call passes zero to the
+            // Dispose checks for a zero handle first, so a second call passes nothing to the
             // native release.
-            ContraIndicationTypeCim10Tuple_release(_pointer);
+            if (_pointer != 0)
+            {
+                ContraIndicationTypeCim10Tuple_release(_pointer);
+            }
             // Setting the handle to zero stops the finalizer from releasing it again.
             _pointer = 0;
         }

@@ -47,9 +47,12 @@ namespace DorroRo.Domain
         /// reclaim the memory that the <see cref="DorroRo.Domain.ContraIndicationTypeCouple"/> was occupying.</remarks>
         public void Dispose()
         {
-            // There is no zero check here, so calling Dispose twice sends a zero handle to the
+            // The zero check here keeps a second Dispose from sending a zero handle to the
             // native release.
-            ContraIndicationTypeCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                ContraIndicationTypeCouple_release(_pointer);
+            }
             // Clearing the handle keeps the finalizer from freeing it a second time.
             _pointer = 0;
         }

@@ -55,9 +55,12 @@ namespace DorroRo.Domain
         /// reclaim the memory that the <see cref="DorroRo.Domain.ContraIndicationTypeEppTuple"/> was occupying.</remarks>
         public void Dispose()
         {
-            // The release call is not guarded, so calling Dispose twice passes zero to the native
+            // The release call is guarded, so calling Dispose twice passes no zero to the native
             // side.
-            ContraIndicationTypeEppTuple_release(_pointer);
+            if (_pointer != 0)
+            {
+                ContraIndicationTypeEppTuple_release(_pointer);
+            }
             // A zero handle tells the finalizer there is nothing left to free.
             _pointer = 0;
         }

@@ -46,9 +46,12 @@ namespace DorroRo.Domain
         /// reclaim the memory that the <see cref="DorroRo.Domain.ConversionRate"/> was occupying.</remarks>
         public void Dispose()
         {
-            // The release call is not guarded, so calling Dispose twice passes zero to the native
+            // The release call is guarded, so calling Dispose twice passes no zero to the native
             // side.
-            ConversionRate_release(_pointer);
+            if (_pointer != 0)
+            {
+                ConversionRate_release(_pointer);
+            }
             _pointer = 0;
         }
 		/// <summary>

@@ -24,7 +24,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            DetailedActivePrincipleDose_release(_pointer);
+            if (_pointer != 0)
+            {
+                DetailedActivePrincipleDose_release(_pointer);
+            }
             _pointer = 0;
         }
     }

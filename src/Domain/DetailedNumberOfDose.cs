@@ -24,7 +24,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            DetailedNumberOfDose_release(_pointer);
+            if (_pointer != 0)
+            {
+                DetailedNumberOfDose_release(_pointer);
+            }
             _pointer = 0;
         }
     }

@@ -34,7 +34,9 @@ namespace DorroRo.Domain {
 		/// finalizer from releasing it again.
 		/// </summary>
 		public void Dispose() {
-			Dose_release(_pointer);
+			if (_pointer != 0) {
+				Dose_release(_pointer);
+			}
 			_pointer = 0;
 		}
 

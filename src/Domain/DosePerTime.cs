@@ -34,7 +34,9 @@ namespace DorroRo.Domain {
 		/// object twice.
 		/// </summary>
 		public void Dispose() {
-			DosePerTime_release(_pointer);
+			if (_pointer != 0) {
+				DosePerTime_release(_pointer);
+			}
 			_pointer = 0;
 		}
 

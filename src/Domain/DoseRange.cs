@@ -44,7 +44,9 @@ namespace DorroRo.Domain {
 		/// The zeroed handle is what tells the finalizer that release has already run.
 		/// </summary>
 		public void Dispose() {
-			DoseRange_release(_pointer);
+			if (_pointer != 0) {
+				DoseRange_release(_pointer);
+			}
 			_pointer = 0;
 		}
 

@@ -29,7 +29,9 @@ namespace DorroRo.Domain {
 		}
 
 		public void Dispose() {
-			DrugInteractionClass_release(_pointer);
+			if (_pointer != 0) {
+				DrugInteractionClass_release(_pointer);
+			}
 			_pointer = 0;
 		}
 

@@ -39,7 +39,10 @@ namespace DorroRo.Domain
 		
 		public void Dispose()
 		{
-			DrugInteractionClassSeverityCouple_release(this._pointer);
+			if (this._pointer != 0)
+			{
+				DrugInteractionClassSeverityCouple_release(this._pointer);
+			}
 			// Clearing the handle stops the finalizer from releasing the same native object a
 			// second time.
 			this._pointer = 0;

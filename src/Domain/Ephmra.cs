@@ -32,7 +32,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Ephmra_release(_pointer);
+            if (_pointer != 0)
+            {
+                Ephmra_release(_pointer);
+            }
             // Zeroing the handle stops the finalizer from releasing it a second time.
             _pointer = 0;
         }

@@ -34,7 +34,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            FacetValueDto_release(_pointer);
+            if (_pointer != 0)
+            {
+                FacetValueDto_release(_pointer);
+            }
             // Zeroing the handle after release tells the finalizer there is nothing left to free.
             _pointer = 0;
         }

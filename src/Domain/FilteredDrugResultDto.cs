@@ -38,7 +38,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            FilteredDrugResultDto_release(_pointer);
+            if (_pointer != 0)
+            {
+                FilteredDrugResultDto_release(_pointer);
+            }
             // Clearing the handle stops the finalizer from releasing it again.
             _pointer = 0;
         }

@@ -34,7 +34,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            FoodInteraction_release(_pointer);
+            if (_pointer != 0)
+            {
+                FoodInteraction_release(_pointer);
+            }
             // Resetting to zero marks the handle as released for the finalizer.
             _pointer = 0;
         }

@@ -32,7 +32,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            FoodInteractionCommentCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                FoodInteractionCommentCouple_release(_pointer);
+            }
             // Zeroing the handle keeps the finalizer from a second release.
             _pointer = 0;
         }

@@ -31,7 +31,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Galenic_release(_pointer);
+            if (_pointer != 0)
+            {
+                Galenic_release(_pointer);
+            }
             // Clearing the handle prevents the finalizer from releasing it again.
             _pointer = 0;
         }

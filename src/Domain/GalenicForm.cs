@@ -41,7 +41,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            GalenicForm_release(_pointer);
+            if (_pointer != 0)
+            {
+                GalenicForm_release(_pointer);
+            }
             // Zero marks the handle as released for the finalizer.
             _pointer = 0;
         }

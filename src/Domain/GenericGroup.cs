@@ -40,7 +40,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            GenericGroup_release(_pointer);
+            if (_pointer != 0)
+            {
+                GenericGroup_release(_pointer);
+            }
             // Resetting the handle stops the finalizer from freeing it a second time.
             _pointer = 0;
         }

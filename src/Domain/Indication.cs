@@ -33,7 +33,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Indication_release(_pointer);
+            if (_pointer != 0)
+            {
+                Indication_release(_pointer);
+            }
             // Zero marks the handle as released for the finalizer.
             _pointer = 0;
         }

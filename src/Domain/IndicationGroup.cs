@@ -32,7 +32,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            IndicationGroup_release(_pointer);
+            if (_pointer != 0)
+            {
+                IndicationGroup_release(_pointer);
+            }
             // Clearing the handle keeps the finalizer from releasing it again.
             _pointer = 0;
         }

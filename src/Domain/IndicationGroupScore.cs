@@ -38,7 +38,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            IndicationGroupScore_release(_pointer);
+            if (_pointer != 0)
+            {
+                IndicationGroupScore_release(_pointer);
+            }
             // Zero tells the finalizer that nothing is left to release.
             _pointer = 0;
         }

@@ -64,10 +64,12 @@ namespace DorroRo.Domain
 
         /// <summary>
         /// Sets the handle to 0 after release so the finalizer skips it; calling Dispose again
-        /// still passes 0 to the native release.
+        /// skips the native release.
         /// </summary>
         public void Dispose() {
-            IndicationLes_release(this._pointer);
+            if ( this._pointer != 0 ) {
+                IndicationLes_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

@@ -39,7 +39,9 @@ namespace DorroRo.Domain
         /// Zeroing the handle keeps the finalizer from releasing it a second time.
         /// </summary>
         public void Dispose() {
-            Indicator_release(this._pointer);
+            if ( this._pointer != 0 ) {
+                Indicator_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

@@ -59,7 +59,9 @@ namespace DorroRo.Domain
         /// Clears the handle after release so the finalizer does not release it again.
         /// </summary>
         public void Dispose() {
-            Interaction_release(this._pointer);
+            if ( this._pointer != 0 ) {
+                Interaction_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

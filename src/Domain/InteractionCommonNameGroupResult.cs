@@ -44,7 +44,9 @@ namespace DorroRo.Domain
         /// Zeroing the handle after release prevents a second release from the finalizer.
         /// </summary>
         public void Dispose() {
-            InteractionCommonNameGroupResult_release(this._pointer);
+            if ( this._pointer != 0 ) {
+                InteractionCommonNameGroupResult_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

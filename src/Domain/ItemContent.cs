@@ -24,7 +24,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ItemContent_release(_pointer);
+            if (_pointer != 0)
+            {
+                ItemContent_release(_pointer);
+            }
             _pointer = 0;
         }
     }

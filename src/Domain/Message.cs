@@ -24,7 +24,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Message_release(_pointer);
+            if (_pointer != 0)
+            {
+                Message_release(_pointer);
+            }
             _pointer = 0;
         }
     }

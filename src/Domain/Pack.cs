@@ -27,7 +27,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Pack_release(_pointer);
+            if (_pointer != 0)
+            {
+                Pack_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -19,7 +19,8 @@ namespace DorroRo.Domain {
 		/// Zeroing the handle after release keeps the finalizer from freeing it again.
 		/// </summary>
 		public void Dispose() {
-			PackConservation_release( _pointer );
+			if(_pointer != 0)
+				 PackConservation_release( _pointer );
 			_pointer = 0;
 		}
 		public int ConservationDuration {

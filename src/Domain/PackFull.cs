@@ -18,7 +18,8 @@ namespace DorroRo.Domain {
 		/// Zeroing after release prevents the finalizer from releasing again.
 		/// </summary>
 		public void Dispose() {
-			PackFull_release( _pointer );
+			if(_pointer != 0)
+				 PackFull_release( _pointer );
 			_pointer = 0;
 		}
 		public ContainerList Containers {

@@ -17,7 +17,8 @@ namespace DorroRo.Domain {
 		/// Zeroing after release stops the finalizer from freeing it again.
 		/// </summary>
 		public void Dispose() {
-			PackIndicators_release( _pointer );
+			if(_pointer != 0)
+				 PackIndicators_release( _pointer );
 			_pointer = 0;
 		}
 		public IndicatorList Indicators {

@@ -21,7 +21,8 @@ namespace DorroRo.Domain {
 		/// second time.
 		/// </summary>
 		public void Dispose() {
-			PackageReimbursementScheduleItem_release( _pointer );
+			if(_pointer != 0)
+				 PackageReimbursementScheduleItem_release( _pointer );
 			_pointer = 0;
 		}
 		public ActCode ActCode {

@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            PagedResultIndication_release(_pointer);
+            if (_pointer != 0)
+            {
+                PagedResultIndication_release(_pointer);
+            }
             _pointer = 0;
         }
 

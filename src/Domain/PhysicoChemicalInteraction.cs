@@ -31,7 +31,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            PhysicoChemicalInteraction_release(_pointer);
+            if (_pointer != 0)
+            {
+                PhysicoChemicalInteraction_release(_pointer);
+            }
             _pointer = 0;
         }
 

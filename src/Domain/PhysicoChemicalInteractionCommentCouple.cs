@@ -31,7 +31,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            PhysicoChemicalInteractionCommentCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                PhysicoChemicalInteractionCommentCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -40,7 +40,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            PosologicDuration_release(_pointer);
+            if (_pointer != 0)
+            {
+                PosologicDuration_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -99,7 +99,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            PosologyAlert_release(_pointer);
+            if (_pointer != 0)
+            {
+                PosologyAlert_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -45,7 +45,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            PosologyAlerts_release(_pointer);
+            if (_pointer != 0)
+            {
+                PosologyAlerts_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -70,7 +70,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            PosologyDescriptor_release(_pointer);
+            if (_pointer != 0)
+            {
+                PosologyDescriptor_release(_pointer);
+            }
             _pointer = 0;
         }
 

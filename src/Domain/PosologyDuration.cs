@@ -39,7 +39,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            PosologyDuration_release(_pointer);
+            if (_pointer != 0)
+            {
+                PosologyDuration_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -52,7 +52,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            PosologyFrequency_release(_pointer);
+            if (_pointer != 0)
+            {
+                PosologyFrequency_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -34,7 +34,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            PosologyPhase_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                PosologyPhase_release(this._pointer);
+            }
             // Zeroing the handle after release is what lets the finalizer skip it later.
             this._pointer = 0;
         }

@@ -31,7 +31,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Precaution_release(_pointer);
+            if (_pointer != 0)
+            {
+                Precaution_release(_pointer);
+            }
             _pointer = 0;
         }
 

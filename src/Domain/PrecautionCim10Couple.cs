@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            PrecautionCim10Couple_release(_pointer);
+            if (_pointer != 0)
+            {
+                PrecautionCim10Couple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -47,10 +47,13 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            // Releases without checking for zero, so a second Dispose passes a zero handle to
+            // Releases only a non-zero handle, so a second Dispose passes no zero handle to
             // native code. The finalizer still runs after Dispose because it is not suppressed,
             // but the zero guard makes it harmless.
-            PrescriptionAnalysis_release(_pointer);
+            if (_pointer != 0)
+            {
+                PrescriptionAnalysis_release(_pointer);
+            }
             _pointer = 0;
         }
         

@@ -45,7 +45,10 @@ namespace DorroRo.Domain
         public void Dispose()
         {
             // Sets the handle to zero after release, so the finalizer will not free it again.
-            PrescriptionAnalysisFull_release(_pointer);
+            if (_pointer != 0)
+            {
+                PrescriptionAnalysisFull_release(_pointer);
+            }
             _pointer = 0;
         }
         

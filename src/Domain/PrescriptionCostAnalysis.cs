@@ -49,7 +49,10 @@ namespace DorroRo.Domain
         public void Dispose()
         {
             // Release, then clear, so the finalizer does not free the same handle twice.
-            PrescriptionCostAnalysis_release(_pointer);
+            if (_pointer != 0)
+            {
+                PrescriptionCostAnalysis_release(_pointer);
+            }
             _pointer = 0;
         }
         

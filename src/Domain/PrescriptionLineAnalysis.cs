@@ -67,7 +67,10 @@ namespace DorroRo.Domain
         public void Dispose()
         {
             // Clearing the handle stops the finalizer from releasing it a second time.
-            PrescriptionLineAnalysis_release(_pointer);
+            if (_pointer != 0)
+            {
+                PrescriptionLineAnalysis_release(_pointer);
+            }
             _pointer = 0;
         }
         

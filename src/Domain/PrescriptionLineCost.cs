@@ -24,7 +24,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            PrescriptionLineCost_release(_pointer);
+            if (_pointer != 0)
+            {
+                PrescriptionLineCost_release(_pointer);
+            }
             _pointer = 0;
         }
     }

@@ -27,7 +27,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Product_release(_pointer);
+            if (_pointer != 0)
+            {
+                Product_release(_pointer);
+            }
             _pointer = 0;
         }
 

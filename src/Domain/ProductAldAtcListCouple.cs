@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ProductAldAtcListCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                ProductAldAtcListCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

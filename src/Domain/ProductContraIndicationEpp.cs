@@ -33,7 +33,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ProductContraIndicationEpp_release(_pointer);
+            if (_pointer != 0)
+            {
+                ProductContraIndicationEpp_release(_pointer);
+            }
             _pointer = 0;
         }
 

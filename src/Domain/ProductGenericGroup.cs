@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ProductGenericGroup_release(_pointer);
+            if (_pointer != 0)
+            {
+                ProductGenericGroup_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -33,7 +33,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ProductPrecautionEpp_release(_pointer);
+            if (_pointer != 0)
+            {
+                ProductPrecautionEpp_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -31,7 +31,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ProductRange_release(_pointer);
+            if (_pointer != 0)
+            {
+                ProductRange_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -30,7 +30,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            ProductRangePackCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                ProductRangePackCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

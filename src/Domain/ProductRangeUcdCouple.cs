@@ -27,12 +27,14 @@ namespace DorroRo.Domain
     }
     
     /// <summary>
-    /// The handle is zeroed after release so the finalizer skips it. A second Dispose call still
-    /// passes zero to the release function.
+    /// The handle is zeroed after release so the finalizer skips it. A second Dispose call skips
+    /// the release function too.
     /// </summary>
     public void Dispose()
     {
-        ProductRangeUcdCouple_release(_pointer);
+        if (this._pointer != 0) {
+          ProductRangeUcdCouple_release(_pointer);
+        }
         _pointer = 0;
     }
 

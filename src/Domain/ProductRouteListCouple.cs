@@ -35,7 +35,9 @@ namespace DorroRo.Domain
     /// </summary>
     public void Dispose()
     {
-        ProductRouteListCouple_release(_pointer);
+        if (this._pointer != 0) {
+          ProductRouteListCouple_release(_pointer);
+        }
         _pointer = 0;
     }
 

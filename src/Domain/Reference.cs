@@ -43,7 +43,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            Reference_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                Reference_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

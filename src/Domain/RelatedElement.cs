@@ -37,7 +37,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            RelatedElement_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                RelatedElement_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

@@ -36,7 +36,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            RelatedRecoSource_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                RelatedRecoSource_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

@@ -45,7 +45,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            RestrictedPrescription_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                RestrictedPrescription_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

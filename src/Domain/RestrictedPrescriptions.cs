@@ -42,7 +42,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            RestrictedPrescriptions_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                RestrictedPrescriptions_release(this._pointer);
+            }
             this._pointer = 0;
         }
         /// <summary>

@@ -46,7 +46,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            Route_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                Route_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

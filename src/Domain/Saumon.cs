@@ -40,7 +40,10 @@ namespace DorroRo.Domain
         /// </summary>
         public void Dispose()
         {
-            Saumon_release(this._pointer);
+            if (this._pointer != 0)
+            {
+                Saumon_release(this._pointer);
+            }
             this._pointer = 0;
         }
 

@@ -106,14 +106,17 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// Dispose releases the handle without checking it and sets it to zero, so a second Dispose
-        /// passes zero to the native release, and any property read afterwards passes zero to the
+        /// Dispose releases a non-zero handle and sets it to zero, so a second Dispose skips the
+        /// native release, and any property read afterwards passes zero to the
         /// native getter. The finalizer is not suppressed here; it relies on the zeroed handle to
         /// do nothing.
         /// </summary>
         public void Dispose()
         {
-            SearchResultProductDTO_release(_pointer);
+            if (_pointer != 0)
+            {
+                SearchResultProductDTO_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -120,13 +120,16 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// Releases the handle with no zero check, then clears it so the finalizer does nothing.
-        /// Calling Dispose twice hands zero to the native release, and reading a property
+        /// Releases a non-zero handle, then clears it so the finalizer does nothing. Calling
+        /// Dispose twice skips the native release, and reading a property
         /// afterwards passes zero to the native getters.
         /// </summary>
         public void Dispose()
         {
-            SearchResultUcdDTO_release(_pointer);
+            if (_pointer != 0)
+            {
+                SearchResultUcdDTO_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -37,12 +37,15 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// Releases without checking for zero, so a second call passes zero to the native release;
+        /// Releases only a non-zero handle, so a second call skips the native release;
         /// the handle is cleared afterwards.
         /// </summary>
         public void Dispose()
         {
-            Sfmg_release(_pointer);
+            if (_pointer != 0)
+            {
+                Sfmg_release(_pointer);
+            }
             _pointer = 0;
         }
 

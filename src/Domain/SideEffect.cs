@@ -84,7 +84,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            SideEffect_release(_pointer);
+            if (_pointer != 0)
+            {
+                SideEffect_release(_pointer);
+            }
             // Clearing the pointer marks this wrapper as released. Property reads after this pass
             // 0 to native code.
             _pointer = 0;

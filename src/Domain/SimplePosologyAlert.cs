@@ -81,7 +81,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            SimplePosologyAlert_release(_pointer);
+            if (_pointer != 0)
+            {
+                SimplePosologyAlert_release(_pointer);
+            }
             // Clearing the pointer prevents the finalizer from releasing the object again.
             _pointer = 0;
         }

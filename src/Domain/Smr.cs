@@ -102,7 +102,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Smr_release(_pointer);
+            if (_pointer != 0)
+            {
+                Smr_release(_pointer);
+            }
             // Clearing the pointer stops the finalizer from releasing the object a second time.
             _pointer = 0;
         }

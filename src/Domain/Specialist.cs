@@ -55,7 +55,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Specialist_release(_pointer);
+            if (_pointer != 0)
+            {
+                Specialist_release(_pointer);
+            }
             // Clearing the pointer stops the finalizer from releasing the object again.
             _pointer = 0;
         }

@@ -27,7 +27,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            StringAndCompositeIdMap_release(_pointer);
+            if (_pointer != 0)
+            {
+                StringAndCompositeIdMap_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -120,7 +120,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            SummarizedAlert_release(_pointer);
+            if (_pointer != 0)
+            {
+                SummarizedAlert_release(_pointer);
+            }
             // Clearing the pointer stops the finalizer from releasing the object again.
             _pointer = 0;
         }

@@ -79,7 +79,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            SummarizedDrug_release(_pointer);
+            if (_pointer != 0)
+            {
+                SummarizedDrug_release(_pointer);
+            }
             // Clearing the pointer stops the finalizer from releasing the object again.
             _pointer = 0;
         }

@@ -34,7 +34,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Ucd_release(_pointer);
+            if (_pointer != 0)
+            {
+                Ucd_release(_pointer);
+            }
             _pointer = 0;
         }
 

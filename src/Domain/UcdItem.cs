@@ -44,9 +44,12 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            // Dispose releases without checking for zero and does not suppress finalization, so a
-            // second Dispose passes zero to the native release.
-            UcdItem_release(this._pointer);
+            // Dispose checks for zero and does not suppress finalization, so a second Dispose
+            // skips the native release.
+            if (this._pointer != 0)
+            {
+                UcdItem_release(this._pointer);
+            }
             // Zeroing the handle is what stops the finalizer from releasing the same native object
             // again.
             this._pointer = 0;

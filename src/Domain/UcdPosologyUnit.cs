@@ -48,9 +48,12 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            // Dispose releases without a zero check and without suppressing finalization, so
-            // calling it twice passes zero to the native release.
-            UcdPosologyUnit_release(this._pointer);
+            // Dispose releases after a zero check and without suppressing finalization, so
+            // calling it twice skips the native release.
+            if (this._pointer != 0)
+            {
+                UcdPosologyUnit_release(this._pointer);
+            }
             // Zeroing here keeps the finalizer from freeing the native object a second time.
             this._pointer = 0;
         }

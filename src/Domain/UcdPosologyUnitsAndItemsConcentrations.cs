@@ -66,9 +66,12 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            // No zero check and no suppression of finalization here, so a second Dispose passes
-            // zero to the native release.
-            UcdPosologyUnitsAndItemsConcentrations_release(this._pointer);
+            // A zero check and no suppression of finalization here, so a second Dispose skips
+            // the native release.
+            if (this._pointer != 0)
+            {
+                UcdPosologyUnitsAndItemsConcentrations_release(this._pointer);
+            }
             // The finalizer relies on this zero to know the native object is already gone.
             this._pointer = 0;
         }

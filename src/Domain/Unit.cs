@@ -25,9 +25,11 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            // Release runs without a zero check, so only the first Dispose call is guarded by the
-            // reset below.
-            Unit_release(_pointer);
+            // Release runs after a zero check, so the reset below guards every later Dispose call.
+            if (_pointer != 0)
+            {
+                Unit_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -22,7 +22,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            UpdateInfo_release(_pointer);
+            if (_pointer != 0)
+            {
+                UpdateInfo_release(_pointer);
+            }
             _pointer = 0;
         }
 

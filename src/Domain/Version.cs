@@ -23,7 +23,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Version_release(_pointer);
+            if (_pointer != 0)
+            {
+                Version_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -23,7 +23,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            Warning_release(_pointer);
+            if (_pointer != 0)
+            {
+                Warning_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -23,7 +23,10 @@ namespace DorroRo.Domain
 
         public void Dispose()
         {
-            WarningCommentCouple_release(_pointer);
+            if (_pointer != 0)
+            {
+                WarningCommentCouple_release(_pointer);
+            }
             _pointer = 0;
         }
 

@@ -20,13 +20,12 @@ namespace DorroRo.Services
         private int vapi;
       
         /// <summary>
-        /// Stores the handle and returns this same object, so every later call uses the last handle
-        /// set here.
+        /// Returns a new service bound to the handle, so a service already handed out keeps the
+        /// handle it was given.
         /// </summary>
         internal override AdministrationRouteService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new AdministrationRouteService { vapi = vapi };
         }
         
         /// <summary>Returns a paginated list of all the administration routes</summary>

@@ -42,12 +42,11 @@ public class AldService : AbstractDalverexService<AldService> {
     #endregion
 
     /// <summary>
-    /// Stores the native API handle on this instance and returns it, so all later calls share that
-    /// handle.
+    /// Returns a new service that holds the native API handle, so all its later calls share that
+    /// handle and a service already handed out keeps its own.
     /// </summary>
     internal override AldService GetInstance(int vapi) {
-        this.vapi = vapi;
-        return this;
+        return new AldService { vapi = vapi };
     }
 
     /// <summary>

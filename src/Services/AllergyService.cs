@@ -52,11 +52,10 @@ public class AllergyService : AbstractDalverexService<AllergyService> {
     #endregion
 
     /// <summary>
-    /// Stores the native API handle and returns this same instance.
+    /// Returns a new service bound to the native API handle.
     /// </summary>
     internal override AllergyService GetInstance(int vapi) {
-        this.vapi = vapi;
-        return this;
+        return new AllergyService { vapi = vapi };
     }
 
     /// <summary>

@@ -25,12 +25,11 @@ namespace DorroRo.Services
         /// </summary>
         [DllImport("dorroro.dll")] private static extern int ApparatusService_searchBySideEffectName(int vapi, [MarshalAs(UnmanagedType.LPStr)] String name);
         /// <summary>
-        /// Stores the API handle and returns this same object, so the service is configured in
-        /// place rather than copied.
+        /// Returns a new service bound to the API handle, so a service already handed out is not
+        /// rebound.
         /// </summary>
         internal override ApparatusService GetInstance(int vapi) {
-            this.vapi = vapi;
-            return this;
+            return new ApparatusService { vapi = vapi };
         }
         public Apparatus SearchById(int apparatusId) {
             int pointer = ApparatusService_searchById(vapi, apparatusId);

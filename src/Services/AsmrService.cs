@@ -14,11 +14,10 @@ namespace DorroRo.Services
         [DllImport("dorroro.dll")] private static extern int AsmrService_searchByProductId(int vapi, int productId);
         [DllImport("dorroro.dll")] private static extern int AsmrService_searchBySmrId(int vapi, int smrId);
         /// <summary>
-        /// Binds the API handle to this instance and returns this same instance.
+        /// Binds the API handle to a new instance and returns it.
         /// </summary>
         internal override AsmrService GetInstance(int vapi) {
-            this.vapi = vapi;
-            return this;
+            return new AsmrService { vapi = vapi };
         }
         public AsmrList SearchByProductId(int productId) {
             int pointer = AsmrService_searchByProductId(vapi, productId);

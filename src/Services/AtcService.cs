@@ -30,11 +30,10 @@ namespace DorroRo.Services
         [DllImport("dorroro.dll")] private static extern int AtcService_searchByName(int vapi, [MarshalAs(UnmanagedType.LPStr)] String name);
         [DllImport("dorroro.dll")] private static extern int AtcService_searchByProductId(int vapi, int productId);
         /// <summary>
-        /// Stores the handle and returns this same object, so later calls use this API handle.
+        /// Returns a new service whose later calls use this API handle.
         /// </summary>
         internal override AtcService GetInstance(int vapi) {
-            this.vapi = vapi;
-            return this;
+            return new AtcService { vapi = vapi };
         }
         public AtcList FindByProductId(int productId) {
             int pointer = AtcService_findByProductId(vapi, productId);

@@ -15,11 +15,10 @@ namespace DorroRo.Services
         [DllImport("dorroro.dll")] private static extern int BiosimilarGroupService_searchById(int vapi, int biosimilarGroupId);
         [DllImport("dorroro.dll")] private static extern int BiosimilarGroupService_searchByProductId(int vapi, int productId);
         /// <summary>
-        /// Stores the API handle and returns this same instance.
+        /// Returns a new service bound to the API handle.
         /// </summary>
         internal override BiosimilarGroupService GetInstance(int vapi) {
-            this.vapi = vapi;
-            return this;
+            return new BiosimilarGroupService { vapi = vapi };
         }
         public BiosimilarGroup SearchById(int biosimilarGroupId) {
             int pointer = BiosimilarGroupService_searchById(vapi, biosimilarGroupId);

@@ -35,13 +35,12 @@ namespace DorroRo.Services
         private static extern int CompanyService_searchByProductId(int vapi, int productId);
 
         /// <summary>
-        /// Stores the handle on this same object and returns it, so a second call rebinds every
-        /// later search to the new handle.
+        /// Returns a new service bound to the handle, so a second call leaves the searches of a
+        /// service already handed out on their own handle.
         /// </summary>
         internal override CompanyService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new CompanyService { vapi = vapi };
         }
 
         public PagedResultCompany GetAllCompanies(int pageNumber, int pageSize)

@@ -25,13 +25,12 @@ namespace DorroRo.Services
         private static extern int CompositionService_searchCompositionsByUcdIdAndSubstanceTypes(int vapi, int ucdId, SubstanceType [] substanceTypes, int nsubstanceTypes);
 
         /// <summary>
-        /// Stores the handle on this same object and returns it, so later searches use the last
-        /// handle given.
+        /// Returns a new service bound to the handle, so a service already handed out keeps the
+        /// handle it was given.
         /// </summary>
         internal override CompositionService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new CompositionService { vapi = vapi };
         }
 
         public CommonNameGroupCompositionList SearchByCommonNameGroupIds(IEnumerable<int> commonNameGroupIds)

@@ -79,13 +79,12 @@ namespace DorroRo.Services
 		private int vapi;
 		
 		/// <summary>
-		/// Stores the handle on this same object and returns it, so every call reuses one service
-		/// instance and the last handle given wins.
+		/// Returns a new service bound to the handle, so each holder keeps the handle its service
+		/// was given.
 		/// </summary>
 		internal override ContraIndicationService GetInstance(int vapi)
 		{
-			this.vapi = vapi;
-			return this;
+			return new ContraIndicationService { vapi = vapi };
 		}
         /// <summary>
         /// Return all the contra-indications that match a cim10 id exactly.

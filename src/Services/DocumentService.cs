@@ -94,13 +94,12 @@ namespace DorroRo.Services
 	    private static extern int DocumentService_searchById(int vapi,int documentId);
 
         /// <summary>
-        /// Stores the handle and returns the same object, so later calls through any reference to
-        /// this instance use the most recent handle.
+        /// Returns a new service bound to the handle, so later calls through a reference handed out
+        /// before keep its own handle.
         /// </summary>
         internal override DocumentService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this; 
+            return new DocumentService { vapi = vapi };
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace DorroRo.Services
 
         internal override DrugInteractionClassService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this; 
+            return new DrugInteractionClassService { vapi = vapi };
         }
 
         /// <summary>

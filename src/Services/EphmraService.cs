@@ -39,13 +39,12 @@ namespace DorroRo.Services
         private static extern int EphmraService_searchByProductId(int vapi, int productId);
 
         /// <summary>
-        /// Stores the handle on this same object and returns it, so a later call replaces the
-        /// handle used by all methods.
+        /// Returns a new service bound to the handle, so a later call leaves the handle of a service
+        /// already handed out unchanged.
         /// </summary>
         internal override EphmraService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new EphmraService { vapi = vapi };
         }
 
         public EphmraList GetChildren(int ephmraId)

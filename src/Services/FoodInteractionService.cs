@@ -27,13 +27,12 @@ namespace DorroRo.Services
         private int vapi;
 
 		/// <summary>
-		/// Stores the native session handle and returns this same instance, so later searches use
-		/// that handle.
+		/// Returns a new service bound to the native session handle, so its searches use that
+		/// handle.
 		/// </summary>
 		internal override FoodInteractionService GetInstance(int vapi)
 		{
-			this.vapi = vapi;
-			return this;
+			return new FoodInteractionService { vapi = vapi };
 		}
 
 		/// <summary>

@@ -25,12 +25,11 @@ namespace DorroRo.Services
         private int vapi;
 
 		/// <summary>
-		/// Keeps the native session handle and returns this instance for later calls.
+		/// Returns a new service that keeps the native session handle for later calls.
 		/// </summary>
 		internal override GalenicFormService GetInstance(int vapi)
 		{
-			this.vapi = vapi;
-			return this;
+			return new GalenicFormService { vapi = vapi };
 		}
 
 		/// <summary>

@@ -21,12 +21,11 @@ namespace DorroRo.Services
         private int vapi;
 
 		/// <summary>
-		/// Stores the session handle and returns this instance.
+		/// Returns a new service bound to the session handle.
 		/// </summary>
 		internal override GenericGroupService GetInstance(int vapi)
 		{
-			this.vapi = vapi;
-			return this;
+			return new GenericGroupService { vapi = vapi };
 		}
 
 		public GenericGroup SearchById(int genericGroupId)

@@ -13,12 +13,11 @@ namespace DorroRo.Services
     {
         private int vapi;
         /// <summary>
-        /// Stores the native session handle on this instance and returns the same instance; the
-        /// searches are meant to run only after this call.
+        /// Returns a new service bound to the native session handle; the searches are meant to run
+        /// only on a service bound this way.
         /// </summary>
         internal override IndicationGroupService GetInstance(int vapi) {
-            this.vapi = vapi;
-            return this;
+            return new IndicationGroupService { vapi = vapi };
         }
 
         #region PostIndexingHealthTerminologyByProductIds

@@ -12,11 +12,10 @@ namespace DorroRo.Services
     {
         private int vapi;
         /// <summary>
-        /// Keeps the native session handle for later calls and returns this instance.
+        /// Returns a new service that keeps the native session handle for later calls.
         /// </summary>
         internal override IndicationService GetInstance(int vapi) {
-            this.vapi = vapi;
-            return this;
+            return new IndicationService { vapi = vapi };
         }
 
         #region GetAllIndications

@@ -5,12 +5,11 @@ namespace DorroRo.Services {
 		public PackConservationService() {
 		}
 		/// <summary>
-		/// The service keeps the native API handle passed by the base class and returns itself
-		/// rather than a new instance.
+		/// Returns a new service that keeps the native API handle passed by the base class, so a
+		/// service already handed out is not rebound.
 		/// </summary>
 		internal override PackConservationService GetInstance( int vapi ) {
-			 this.vapi = vapi;
-			 return this;
+			 return new PackConservationService { vapi = vapi };
 		}
 		public PackConservationList SearchByPackId( int packId ) {
 			int p = PackConservationService_searchByPackId( vapi,  packId );

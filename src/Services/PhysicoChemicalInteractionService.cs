@@ -11,13 +11,12 @@ namespace DorroRo.Services
     public class PhysicoChemicalInteractionService : AbstractDalverexService<PhysicoChemicalInteractionService>
     {
         /// <summary>
-        /// Stores the native session handle on this instance and returns the same object, so
-        /// calling it again replaces the handle used by every later search.
+        /// Returns a new service bound to the native session handle, so calling it again leaves
+        /// the handle of a service already handed out unchanged.
         /// </summary>
         internal override PhysicoChemicalInteractionService GetInstance(Int32 vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new PhysicoChemicalInteractionService { vapi = vapi };
         }
 
         /// <summary>

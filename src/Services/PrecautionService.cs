@@ -93,13 +93,12 @@ namespace DorroRo.Services
         private int vapi;
 
         /// <summary>
-        /// Called by the base service type to bind this instance to a session. It returns the same
-        /// object rather than a copy, so a second call rebinds it.
+        /// Called by the base service type to bind a service to a session. It returns a new service
+        /// rather than this one, so a second call rebinds no service already handed out.
         /// </summary>
         internal override PrecautionService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new PrecautionService { vapi = vapi };
         }
         
         /// <summary>
@@ -480,8 +479,8 @@ namespace DorroRo.Services
         }
         
         /// <summary>
-        /// The constructor does nothing. The instance cannot be used until GetInstance has supplied
-        /// the session handle.
+        /// The constructor does nothing. Only a service returned by GetInstance holds the session
+        /// handle and can be used.
         /// </summary>
         public PrecautionService()
         {

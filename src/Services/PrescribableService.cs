@@ -15,12 +15,11 @@ namespace DorroRo.Services
         private int vapi;
 
         /// <summary>
-        /// Binds the session handle and returns this same instance.
+        /// Returns a new service bound to the session handle.
         /// </summary>
         internal override PrescribableService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new PrescribableService { vapi = vapi };
         }
 
         public PrescribableService()

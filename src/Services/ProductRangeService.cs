@@ -16,13 +16,12 @@ namespace DorroRo.Services
   {
    
     /// <summary>
-    /// Each call rebinds this instance to the given handle and returns the same object, so one
-    /// service instance serves only the handle it was last given.
+    /// Each call returns a new service bound to the given handle, so a service already handed
+    /// out keeps serving the handle it was given.
     /// </summary>
     internal override ProductRangeService GetInstance(int vapi)
     {
-        this.vapi = vapi;
-        return this;
+        return new ProductRangeService { vapi = vapi };
     }
     /// <summary>
     /// Get all product ranges.

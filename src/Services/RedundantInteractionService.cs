@@ -22,13 +22,12 @@ namespace DorroRo.Services
         private static extern int RedundantInteractionService_searchRedundantInteractionByProductIds(int vapi, int[] productIds, int nproductIds);
 
         /// <summary>
-        /// Stores the native handle used by every later call and returns this same object, so one
+        /// Returns a new service that holds the native handle used by every later call, so one
         /// instance serves all searches on that handle.
         /// </summary>
         internal override RedundantInteractionService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new RedundantInteractionService { vapi = vapi };
         }
 
         /// <summary>

@@ -30,12 +30,11 @@ namespace DorroRo.Services
         private static extern int SaumonService_searchByProductId(int vapi, int productId);
 
         /// <summary>
-        /// Stores the native handle used by every later call and returns this same object.
+        /// Returns a new service that holds the native handle used by every later call.
         /// </summary>
         internal override SaumonService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new SaumonService { vapi = vapi };
         }
 
         /// <summary>

@@ -30,13 +30,12 @@ namespace DorroRo.Services {
         int vapi;
 
         /// <summary>
-        /// Stores the context on this same instance and returns it, so the service is reused rather
-        /// than created anew.
+        /// Returns a new service that holds the context, so a service already handed out keeps its
+        /// own.
         /// </summary>
         internal override SempService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new SempService { vapi = vapi };
         }
 
         /// <summary>

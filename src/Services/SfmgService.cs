@@ -32,13 +32,12 @@ namespace DorroRo.Services
             [MarshalAs(UnmanagedType.LPStr)] string name);
 
         /// <summary>
-        /// Stores the native handle on this instance and returns the same instance, not a copy, so
-        /// later calls see the new handle.
+        /// Returns a new service bound to the native handle, not this one, so a service already
+        /// handed out keeps its handle.
         /// </summary>
         internal override SfmgService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new SfmgService { vapi = vapi };
         }
 
         public ContraIndicationList GetContraIndication(int sfmgId)

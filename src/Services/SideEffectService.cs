@@ -43,12 +43,11 @@ namespace DorroRo.Services
             int nucdIds, int sideEffectId);
 
         /// <summary>
-        /// Stores the native handle and returns this same instance.
+        /// Returns a new service bound to the native handle.
         /// </summary>
         internal override SideEffectService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new SideEffectService { vapi = vapi };
         }
 
         public ApparatusList SearchApparatusByProductId(int productId)

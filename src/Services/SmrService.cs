@@ -19,8 +19,7 @@ namespace DorroRo.Services
 
         internal override SmrService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new SmrService { vapi = vapi };
         }
 
         public string GetSmrAsmrAsHTML(int productId)

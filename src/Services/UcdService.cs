@@ -82,13 +82,12 @@ namespace DorroRo.Services
 
 		
 		/// <summary>
-		/// Stores the handle on this same instance and returns it, so the service is rebound and
-		/// not copied; a later call replaces the handle for every holder of this object.
+		/// Returns a new service bound to the handle, so a later call does not replace the handle of
+		/// a service already handed out.
 		/// </summary>
 		override internal UcdService GetInstance(int vapi)
 		{
-			this.vapi = vapi;
-			return this;
+			return new UcdService { vapi = vapi };
 		}
 
 		/// <summary>

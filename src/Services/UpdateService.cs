@@ -10,13 +10,12 @@ namespace DorroRo.Services
         private int vapi;
 
         /// <summary>
-        /// Stores the native API handle and returns this same instance; every call below passes
-        /// that handle.
+        /// Returns a new service bound to the native API handle; every call below passes that
+        /// handle.
         /// </summary>
         internal override UpdateService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new UpdateService { vapi = vapi };
         }
 
         public Domain.Update CheckUpdate()

@@ -12,8 +12,7 @@ namespace DorroRo.Services
 
         internal override UtilitiesService GetInstance(int vapi)
         {
-            this.vapi = vapi;
-            return this;
+            return new UtilitiesService { vapi = vapi };
         }
 
         public Domain.StringAndCompositeIdMap GetCompositeIdFromHMK(IEnumerable<string> hmkIds)

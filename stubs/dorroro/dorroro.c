@@ -10,7 +10,7 @@
  * Handles are small positive ints naming a record or a list held here; 0 is none. A bean getter
  * X_getY or X_isY answers field Y of its record (a reference gives its record's handle, a list a
  * list handle, an absent field 0 or NULL); XList_getItem and XList_getCount answer from list
- * handles; every _release is accepted. The services answer from the records by their arguments:
+ * handles; an X_release takes a handle, never 0, as src/ documents it, and aborts on 0. The services answer from the records by their arguments:
  * services.h holds one table line per export. Nothing here names a data value.
  *
  * Built by gcc into dorroro.dll.so (see the README).
@@ -384,7 +384,7 @@ static char *copy(const char *v) { return v ? strdup(v) : NULL; }
 #define LONG(fn, f) long long fn(int h) { return get_long(h, #f); }
 #define FLT(fn, f) float fn(int h) { return (float)get_dbl(h, #f); }
 #define DBL(fn, f) double fn(int h) { return get_dbl(h, #f); }
-#define REL(t) void t##_release(int h) { (void)h; }
+#define REL(t) void t##_release(int h) { if (!h) { fputs(#t "_release: zero handle\n", stderr); abort(); } }
 #define LIST(l) \
     int l##_getItem(int h, int i) { Obj *o = obj(h); return (o && !o->type && i >= 0 && i < o->n) ? o->items[i] : 0; } \
     int l##_getCount(int h) { Obj *o = obj(h); return (o && !o->type) ? o->n : 0; } \

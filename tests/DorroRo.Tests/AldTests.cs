@@ -34,6 +34,18 @@ namespace DorroRo.Tests
         }
 
         [Fact]
+        public void DisposingTwiceReleasesOnce()
+        {
+            using var vapi = Data.Open("ald.txt");
+            var ald = vapi.AldService.SearchById(3);
+            ald.Dispose();
+            ald.Dispose();
+            var alds = vapi.AldService.GetAllAlds();
+            alds.Dispose();
+            alds.Dispose();
+        }
+
+        [Fact]
         public void UnknownIdsAndNamesGiveNull()
         {
             using var vapi = Data.Open("ald.txt");
