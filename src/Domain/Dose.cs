@@ -8,11 +8,11 @@ namespace DorroRo.Domain {
 	/// stored handle.
 	/// </summary>
 	public class Dose : DalverexBean {
-		[DllImport("DorroRo", EntryPoint="Dose_getUnitNumerator")]
+		[DllImport("dorroro.dll", EntryPoint="Dose_getUnitNumerator")]
 		internal static extern int Dose_getUnitNumerator(int instance);
-		[DllImport("DorroRo", EntryPoint="Dose_getValue")]
+		[DllImport("dorroro.dll", EntryPoint="Dose_getValue")]
 		internal static extern double Dose_getValue(int instance);
-		[DllImport("DorroRo", EntryPoint="Dose_release")]
+		[DllImport("dorroro.dll", EntryPoint="Dose_release")]
 		internal static extern void Dose_release(int list);
 
 		internal Dose(int pointer) : base(pointer)
@@ -62,13 +62,13 @@ namespace DorroRo.Domain {
 	}
 
 	public class DoseList : AbstractDalverexList<Dose> {
-		[DllImport("DorroRo", EntryPoint = "DoseList_getItem")]
+		[DllImport("dorroro.dll", EntryPoint = "DoseList_getItem")]
 		internal static extern int DoseList_getItem(int list, int index);
 
-		[DllImport("DorroRo", EntryPoint = "DoseList_getCount")]
+		[DllImport("dorroro.dll", EntryPoint = "DoseList_getCount")]
 		internal static extern int DoseList_getCount(int list);
 
-		[DllImport("DorroRo", EntryPoint = "DoseList_release")]
+		[DllImport("dorroro.dll", EntryPoint = "DoseList_release")]
 		internal static extern void DoseList_release(int list);
 
 		/// <summary>

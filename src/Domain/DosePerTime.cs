@@ -7,13 +7,13 @@ namespace DorroRo.Domain {
 	/// Native dose-per-time value, with a minimum, a maximum and a frequency unit.
 	/// </summary>
 	public class DosePerTime : DalverexBean {
-		[DllImport("DorroRo", EntryPoint="DosePerTime_getFrequencyUnit")]
+		[DllImport("dorroro.dll", EntryPoint="DosePerTime_getFrequencyUnit")]
 		internal static extern int DosePerTime_getFrequencyUnit(int instance);
-		[DllImport("DorroRo", EntryPoint="DosePerTime_getMaxValue")]
+		[DllImport("dorroro.dll", EntryPoint="DosePerTime_getMaxValue")]
 		internal static extern double DosePerTime_getMaxValue(int instance);
-		[DllImport("DorroRo", EntryPoint="DosePerTime_getMinValue")]
+		[DllImport("dorroro.dll", EntryPoint="DosePerTime_getMinValue")]
 		internal static extern double DosePerTime_getMinValue(int instance);
-		[DllImport("DorroRo", EntryPoint="DosePerTime_release")]
+		[DllImport("dorroro.dll", EntryPoint="DosePerTime_release")]
 		internal static extern void DosePerTime_release(int list);
 
 		internal DosePerTime(int pointer) : base(pointer)
@@ -71,13 +71,13 @@ namespace DorroRo.Domain {
 	}
 
 	public class DosePerTimeList : AbstractDalverexList<DosePerTime> {
-		[DllImport("DorroRo", EntryPoint = "DosePerTimeList_getItem")]
+		[DllImport("dorroro.dll", EntryPoint = "DosePerTimeList_getItem")]
 		internal static extern int DosePerTimeList_getItem(int list, int index);
 
-		[DllImport("DorroRo", EntryPoint = "DosePerTimeList_getCount")]
+		[DllImport("dorroro.dll", EntryPoint = "DosePerTimeList_getCount")]
 		internal static extern int DosePerTimeList_getCount(int list);
 
-		[DllImport("DorroRo", EntryPoint = "DosePerTimeList_release")]
+		[DllImport("dorroro.dll", EntryPoint = "DosePerTimeList_release")]
 		internal static extern void DosePerTimeList_release(int list);
 
 		internal DosePerTimeList(int pointer) : base(pointer, DosePerTimeList_getItem, DosePerTimeList_getCount, DosePerTimeList_release)

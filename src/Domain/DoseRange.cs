@@ -8,23 +8,23 @@ namespace DorroRo.Domain {
 	/// unit handle.
 	/// </summary>
 	public class DoseRange : DalverexBean {
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMaxAbsoluteDoseFrequencyUnit")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMaxAbsoluteDoseFrequencyUnit")]
 		internal static extern int DoseRange_getMaxAbsoluteDoseFrequencyUnit(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMaxAbsoluteNumerator")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMaxAbsoluteNumerator")]
 		internal static extern int DoseRange_getMaxAbsoluteNumerator(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMaxAbsoluteValue")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMaxAbsoluteValue")]
 		internal static extern double DoseRange_getMaxAbsoluteValue(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMaxDoseFrequencyUnit")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMaxDoseFrequencyUnit")]
 		internal static extern int DoseRange_getMaxDoseFrequencyUnit(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMaxValue")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMaxValue")]
 		internal static extern double DoseRange_getMaxValue(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMinDoseFrequencyUnit")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMinDoseFrequencyUnit")]
 		internal static extern int DoseRange_getMinDoseFrequencyUnit(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getMinValue")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getMinValue")]
 		internal static extern double DoseRange_getMinValue(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_getUnitNumerator")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_getUnitNumerator")]
 		internal static extern int DoseRange_getUnitNumerator(int instance);
-		[DllImport("DorroRo", EntryPoint="DoseRange_release")]
+		[DllImport("dorroro.dll", EntryPoint="DoseRange_release")]
 		internal static extern void DoseRange_release(int list);
 
 		internal DoseRange(int pointer) : base(pointer)
@@ -133,13 +133,13 @@ namespace DorroRo.Domain {
 	}
 
 	public class DoseRangeList : AbstractDalverexList<DoseRange> {
-		[DllImport("DorroRo", EntryPoint = "DoseRangeList_getItem")]
+		[DllImport("dorroro.dll", EntryPoint = "DoseRangeList_getItem")]
 		internal static extern int DoseRangeList_getItem(int list, int index);
 
-		[DllImport("DorroRo", EntryPoint = "DoseRangeList_getCount")]
+		[DllImport("dorroro.dll", EntryPoint = "DoseRangeList_getCount")]
 		internal static extern int DoseRangeList_getCount(int list);
 
-		[DllImport("DorroRo", EntryPoint = "DoseRangeList_release")]
+		[DllImport("dorroro.dll", EntryPoint = "DoseRangeList_release")]
 		internal static extern void DoseRangeList_release(int list);
 
 		internal DoseRangeList(int pointer) : base(pointer, DoseRangeList_getItem, DoseRangeList_getCount, DoseRangeList_release)

@@ -8,11 +8,11 @@ namespace DorroRo.Domain {
 	/// object.
 	/// </summary>
 	public class DrugInteractionClass : DalverexBean {
-		[DllImport("DorroRo", EntryPoint="DrugInteractionClass_getId")]
+		[DllImport("dorroro.dll", EntryPoint="DrugInteractionClass_getId")]
 		internal static extern int DrugInteractionClass_getId(int instance);
-		[DllImport("DorroRo", EntryPoint="DrugInteractionClass_getName")]
+		[DllImport("dorroro.dll", EntryPoint="DrugInteractionClass_getName")]
 		internal static extern IntPtr DrugInteractionClass_getName(int instance);
-		[DllImport("DorroRo", EntryPoint="DrugInteractionClass_release")]
+		[DllImport("dorroro.dll", EntryPoint="DrugInteractionClass_release")]
 		internal static extern void DrugInteractionClass_release(int list);
 
 		internal DrugInteractionClass(int pointer) : base(pointer)
@@ -52,13 +52,13 @@ namespace DorroRo.Domain {
 	}
 
 	public class DrugInteractionClassList : AbstractDalverexList<DrugInteractionClass> {
-		[DllImport("DorroRo", EntryPoint = "DrugInteractionClassList_getItem")]
+		[DllImport("dorroro.dll", EntryPoint = "DrugInteractionClassList_getItem")]
 		internal static extern int DrugInteractionClassList_getItem(int list, int index);
 
-		[DllImport("DorroRo", EntryPoint = "DrugInteractionClassList_getCount")]
+		[DllImport("dorroro.dll", EntryPoint = "DrugInteractionClassList_getCount")]
 		internal static extern int DrugInteractionClassList_getCount(int list);
 
-		[DllImport("DorroRo", EntryPoint = "DrugInteractionClassList_release")]
+		[DllImport("dorroro.dll", EntryPoint = "DrugInteractionClassList_release")]
 		internal static extern void DrugInteractionClassList_release(int list);
 
 		internal DrugInteractionClassList(int pointer) : base(pointer, DrugInteractionClassList_getItem, DrugInteractionClassList_getCount, DrugInteractionClassList_release)

@@ -8,16 +8,16 @@ namespace DorroRo.Domain
     /// </summary>
     public class Reference : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern long Reference_getReferenceDate(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr Reference_getReferenceName(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr Reference_getReferenceType(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void Reference_release(int list);
 
         internal Reference(int pointer) : base(pointer)
@@ -99,13 +99,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class ReferenceList : AbstractDalverexList<Reference>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int ReferenceList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int ReferenceList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void ReferenceList_release(int list);
 
         internal ReferenceList(int pointer) : base(pointer, ReferenceList_getItem, ReferenceList_getCount, ReferenceList_release)

@@ -8,16 +8,16 @@ namespace DorroRo.Domain
     /// </summary>
     public class RefundIndication : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RefundIndication_getIndication(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RefundIndication_getRefundingRatePercentage(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr RefundIndication_getRefundingRateValue(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RefundIndication_release(int list);
 
         internal RefundIndication(int pointer) : base(pointer)
@@ -100,13 +100,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class RefundIndicationList : AbstractDalverexList<RefundIndication>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RefundIndicationList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RefundIndicationList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RefundIndicationList_release(int list);
 
         internal RefundIndicationList(int pointer) : base(pointer, RefundIndicationList_getItem, RefundIndicationList_getCount, RefundIndicationList_release)

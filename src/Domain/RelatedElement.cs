@@ -5,13 +5,13 @@ namespace DorroRo.Domain
 {
     public class RelatedElement : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RelatedElement_getId(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr RelatedElement_getType(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RelatedElement_release(int list);
 
         internal RelatedElement(int pointer) : base(pointer)
@@ -74,13 +74,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class RelatedElementList : AbstractDalverexList<RelatedElement>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RelatedElementList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RelatedElementList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RelatedElementList_release(int list);
 
         internal RelatedElementList(int pointer) : base(pointer, RelatedElementList_getItem, RelatedElementList_getCount, RelatedElementList_release)

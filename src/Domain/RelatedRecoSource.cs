@@ -5,13 +5,13 @@ namespace DorroRo.Domain
 {
     public class RelatedRecoSource : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RelatedRecoSource_getId(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr RelatedRecoSource_getType(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RelatedRecoSource_release(int list);
 
         internal RelatedRecoSource(int pointer) : base(pointer)
@@ -73,13 +73,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class RelatedRecoSourceList : AbstractDalverexList<RelatedRecoSource>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RelatedRecoSourceList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RelatedRecoSourceList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RelatedRecoSourceList_release(int list);
 
         internal RelatedRecoSourceList(int pointer) : base(pointer, RelatedRecoSourceList_getItem, RelatedRecoSourceList_getCount, RelatedRecoSourceList_release)

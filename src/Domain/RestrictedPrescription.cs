@@ -5,22 +5,22 @@ namespace DorroRo.Domain
 {
     public class RestrictedPrescription : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr RestrictedPrescription_getCode(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescription_getDuration(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescription_getDurationUnit(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescription_getId(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr RestrictedPrescription_getName(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RestrictedPrescription_release(int list);
 
         internal RestrictedPrescription(int pointer) : base(pointer)
@@ -126,13 +126,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class RestrictedPrescriptionList : AbstractDalverexList<RestrictedPrescription>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptionList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptionList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RestrictedPrescriptionList_release(int list);
 
         internal RestrictedPrescriptionList(int pointer) : base(pointer, RestrictedPrescriptionList_getItem, RestrictedPrescriptionList_getCount, RestrictedPrescriptionList_release)

@@ -8,16 +8,16 @@ namespace DorroRo.Domain
     /// </summary>
     public class RestrictedPrescriptions : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptions_getPrescriptionsRestricted(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptions_getSpecialistCenters(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptions_getSpecialists(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RestrictedPrescriptions_release(int list);
 
         internal RestrictedPrescriptions(int pointer) : base(pointer)
@@ -86,13 +86,13 @@ namespace DorroRo.Domain
 
     public class RestrictedPrescriptionsList : AbstractDalverexList<RestrictedPrescriptions>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptionsList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RestrictedPrescriptionsList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RestrictedPrescriptionsList_release(int list);
 
         internal RestrictedPrescriptionsList(int pointer) : base(pointer, RestrictedPrescriptionsList_getItem, RestrictedPrescriptionsList_getCount, RestrictedPrescriptionsList_release)

@@ -5,22 +5,22 @@ namespace DorroRo.Domain
 {
     public class Route : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int Route_getId(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr Route_getName(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern char Route_getOutOfSPC(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int Route_getParentId(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int Route_getRanking(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void Route_release(int list);
 
         internal Route(int pointer) : base(pointer)
@@ -105,13 +105,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class RouteList : AbstractDalverexList<Route>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RouteList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int RouteList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void RouteList_release(int list);
 
         internal RouteList(int pointer) : base(pointer, RouteList_getItem, RouteList_getCount, RouteList_release)

@@ -5,16 +5,16 @@ namespace DorroRo.Domain
 {
     public class Saumon : DalverexBean
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr Saumon_getCode(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int Saumon_getId(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern IntPtr Saumon_getName(int instance);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void Saumon_release(int list);
 
         internal Saumon(int pointer) : base(pointer)
@@ -79,13 +79,13 @@ namespace DorroRo.Domain
     /// </summary>
     public class SaumonList : AbstractDalverexList<Saumon>
     {
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int SaumonList_getItem(int list, int index);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern int SaumonList_getCount(int list);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         internal static extern void SaumonList_release(int list);
 
         internal SaumonList(int pointer) : base(pointer, SaumonList_getItem, SaumonList_getCount, SaumonList_release)

@@ -19,78 +19,78 @@ namespace DorroRo.Services
 	    /// Handles cross the boundary as 32-bit ints, so these signatures assume the native side
 	    /// hands out values that fit in an int.
 	    /// </summary>
-	    [DllImport("dorroro", EntryPoint="DocumentService_getAllDocumentForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getAllDocumentForPackId")]
 	    private static extern int DocumentService_getAllDocumentForPackId(int vapi,int packId);
 	    /// <summary>
 	    /// Return all documents related to a product (only 'SPECIALIST" and 'PATIENT' types)
 	    /// </summary>
-	    [DllImport("dorroro", EntryPoint="DocumentService_getAllDocumentForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getAllDocumentForProductId")]
 	    private static extern int DocumentService_getAllDocumentForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getAllDocumentForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getAllDocumentForUcdId")]
 	    private static extern int DocumentService_getAllDocumentForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getBumForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getBumForPackId")]
 	    private static extern int DocumentService_getBumForPackId(int vapi,int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getBumForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getBumForProductId")]
 	    private static extern int DocumentService_getBumForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getBumForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getBumForUcdId")]
 	    private static extern int DocumentService_getBumForUcdId(int vapi,int ucdId);
 	    /// <summary>
 	    /// The array is marshalled together with its element count as a separate argument, so the
 	    /// count must match the array length exactly.
 	    /// </summary>
-	    [DllImport("dorroro", EntryPoint="DocumentService_getDocumentsByDocumentTypesForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getDocumentsByDocumentTypesForPackId")]
 	    private static extern int DocumentService_getDocumentsByDocumentTypesForPackId(int vapi,DorroRo.Domain.DocumentType[] documentTypeList,int ndocumentTypeList,int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getDocumentsByDocumentTypesForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getDocumentsByDocumentTypesForProductId")]
 	    private static extern int DocumentService_getDocumentsByDocumentTypesForProductId(int vapi,DorroRo.Domain.DocumentType[] documentTypeList,int ndocumentTypeList,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getDocumentsByDocumentTypesForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getDocumentsByDocumentTypesForUcdId")]
 	    private static extern int DocumentService_getDocumentsByDocumentTypesForUcdId(int vapi,DorroRo.Domain.DocumentType[] documentTypeList,int ndocumentTypeList,int UcdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getFitForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getFitForPackId")]
 	    private static extern int DocumentService_getFitForPackId(int vapi,int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getFitForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getFitForProductId")]
 	    private static extern int DocumentService_getFitForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getFitForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getFitForUcdId")]
 	    private static extern int DocumentService_getFitForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getMonoForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getMonoForPackId")]
 	    private static extern int DocumentService_getMonoForPackId(int vapi,int packId);
 		/// <summary>
 		/// Separate native entry point from the PackId variant above, even though both take a pack
 		/// id; the two are not interchangeable.
 		/// </summary>
-		[DllImport("dorroro", EntryPoint = "DocumentService_getMonoForPackageId")]
+		[DllImport("dorroro.dll", EntryPoint = "DocumentService_getMonoForPackageId")]
 		private static extern int DocumentService_getMonoForPackageId(int vapi, int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getMonoForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getMonoForProductId")]
 	    private static extern int DocumentService_getMonoForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getMonoForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getMonoForUcdId")]
 	    private static extern int DocumentService_getMonoForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getPgrForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getPgrForPackId")]
 	    private static extern int DocumentService_getPgrForPackId(int vapi,int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getPgrForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getPgrForProductId")]
 	    private static extern int DocumentService_getPgrForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getPgrForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getPgrForUcdId")]
 	    private static extern int DocumentService_getPgrForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getPttForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getPttForPackId")]
 	    private static extern int DocumentService_getPttForPackId(int vapi,int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getPttForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getPttForProductId")]
 	    private static extern int DocumentService_getPttForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getPttForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getPttForUcdId")]
 	    private static extern int DocumentService_getPttForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getVdfForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getVdfForPackId")]
 	    private static extern int DocumentService_getVdfForPackId(int vapi,int packId);
-		[DllImport("dorroro", EntryPoint = "DocumentService_getVdfForPackageId")]
+		[DllImport("dorroro.dll", EntryPoint = "DocumentService_getVdfForPackageId")]
 		private static extern int DocumentService_getVdfForPackageId(int vapi, int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getVdfForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getVdfForProductId")]
 	    private static extern int DocumentService_getVdfForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getVdfForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getVdfForUcdId")]
 	    private static extern int DocumentService_getVdfForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getDalverexRcpForPackId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getDalverexRcpForPackId")]
 	    private static extern int DocumentService_getDalverexRcpForPackId(int vapi,int packId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getDalverexRcpForProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getDalverexRcpForProductId")]
 	    private static extern int DocumentService_getDalverexRcpForProductId(int vapi,int productId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_getDalverexRcpForUcdId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getDalverexRcpForUcdId")]
 	    private static extern int DocumentService_getDalverexRcpForUcdId(int vapi,int ucdId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_searchByCommonNameGroupId")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_searchByCommonNameGroupId")]
 	    private static extern int DocumentService_searchByCommonNameGroupId(int vapi,int commonNameGroupId);
-	    [DllImport("dorroro", EntryPoint="DocumentService_searchById")]
+	    [DllImport("dorroro.dll", EntryPoint="DocumentService_searchById")]
 	    private static extern int DocumentService_searchById(int vapi,int documentId);
 
         /// <summary>

@@ -10,21 +10,21 @@ namespace DorroRo.Services
     {
         private int vapi;
 
-	    [DllImport("dorroro", EntryPoint="DrugInteractionClassService_searchAllInteractingClassesWithDrugInteractionClassId")]
+	    [DllImport("dorroro.dll", EntryPoint="DrugInteractionClassService_searchAllInteractingClassesWithDrugInteractionClassId")]
 	    private static extern int DrugInteractionClassService_searchAllInteractingClassesWithDrugInteractionClassId(int vapi,int drugInteractionClassId);
-	    [DllImport("dorroro", EntryPoint="DrugInteractionClassService_searchByCommonNameGroupId")]
+	    [DllImport("dorroro.dll", EntryPoint="DrugInteractionClassService_searchByCommonNameGroupId")]
 	    private static extern int DrugInteractionClassService_searchByCommonNameGroupId(int vapi,int commonNameGroupId);
-	    [DllImport("dorroro", EntryPoint="DrugInteractionClassService_searchById")]
+	    [DllImport("dorroro.dll", EntryPoint="DrugInteractionClassService_searchById")]
 	    private static extern int DrugInteractionClassService_searchById(int vapi,int drugInteractionClassId);
-	    [DllImport("dorroro", EntryPoint="DrugInteractionClassService_searchByInteractionId")]
+	    [DllImport("dorroro.dll", EntryPoint="DrugInteractionClassService_searchByInteractionId")]
 	    private static extern int DrugInteractionClassService_searchByInteractionId(int vapi,int interactionId);
 	    /// <summary>
 	    /// The name is marshalled as an ANSI string, so characters outside the current code page
 	    /// may not survive the conversion.
 	    /// </summary>
-	    [DllImport("dorroro", EntryPoint="DrugInteractionClassService_searchByName")]
+	    [DllImport("dorroro.dll", EntryPoint="DrugInteractionClassService_searchByName")]
 	    private static extern int DrugInteractionClassService_searchByName(int vapi,[MarshalAs(UnmanagedType.LPStr)]String name);
-	    [DllImport("dorroro", EntryPoint="DrugInteractionClassService_searchByProductId")]
+	    [DllImport("dorroro.dll", EntryPoint="DrugInteractionClassService_searchByProductId")]
 	    private static extern int DrugInteractionClassService_searchByProductId(int vapi,int productId);
 
         internal override DrugInteractionClassService GetInstance(int vapi)

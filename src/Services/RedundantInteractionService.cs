@@ -12,13 +12,13 @@ namespace DorroRo.Services
     {
         private int vapi;
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int RedundantInteractionService_searchRedundantInteraction(int vapi, int[] productIds, int nproductIds);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int RedundantInteractionService_searchRedundantInteractionByCommonNameGroupIds(int instance, int[] commonNameGroupIds, int ncommonNameGroupIds);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int RedundantInteractionService_searchRedundantInteractionByProductIds(int vapi, int[] productIds, int nproductIds);
 
         /// <summary>

@@ -11,22 +11,22 @@ namespace DorroRo.Services
     {
         private int vapi;
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int SaumonService_getChildren(int vapi, int saumonId);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int SaumonService_getParent(int vapi, int saumonId);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int SaumonService_getRootNode(int vapi);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int SaumonService_searchById(int vapi, int saumonId);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int SaumonService_searchByName(int vapi, [MarshalAs(UnmanagedType.LPStr)] string name);
 
-        [DllImport("DorroRo")]
+        [DllImport("dorroro.dll")]
         private static extern int SaumonService_searchByProductId(int vapi, int productId);
 
         /// <summary>
