@@ -53,8 +53,7 @@ namespace DorroRo.Domain
             {
                 // The native call returns a char pointer that is converted as ANSI; a zero pointer
                 // yields null.
-                IntPtr tmp_ptr = Ald_getCode(_pointer);
-                return Marshal.PtrToStringAnsi(tmp_ptr);
+                return Marshal.PtrToStringAnsi(Ald_getCode(_pointer));
             }
         }
         
@@ -71,8 +70,7 @@ namespace DorroRo.Domain
             get
             {
                 // Converted the same way as Code, so a zero pointer gives null.
-                IntPtr tmp_ptr = Ald_getName(_pointer);
-                return Marshal.PtrToStringAnsi(tmp_ptr);
+                return Marshal.PtrToStringAnsi(Ald_getName(_pointer));
             }
         }
         

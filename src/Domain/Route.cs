@@ -78,7 +78,7 @@ namespace DorroRo.Domain
             {
                 // The native side returns a character flag. Any value above zero counts as true,
                 // and zero counts as false.
-                return Route_getOutOfSPC(this._pointer) > 0 ? true : false;
+                return Route_getOutOfSPC(this._pointer) > 0;
             }
         }
 

@@ -65,8 +65,7 @@ namespace DorroRo.Domain
             {
                 // The list is wrapped even when the handle is zero, so an absent list comes back
                 // as a list object rather than null.
-                var pointer = UcdItem_getActiveSubstanceInformations(this._pointer);
-                return new ActiveSubstanceInformationList(pointer);
+                return new ActiveSubstanceInformationList(UcdItem_getActiveSubstanceInformations(this._pointer));
             }
         }
 

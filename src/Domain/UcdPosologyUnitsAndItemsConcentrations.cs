@@ -222,8 +222,7 @@ namespace DorroRo.Domain
             {
                 // The list is wrapped even for a zero handle, so an absent list still comes back
                 // as a list object and not null.
-                var pointer = UcdPosologyUnitsAndItemsConcentrations_getUcdItems(this._pointer);
-                return new UcdItemList(pointer);
+                return new UcdItemList(UcdPosologyUnitsAndItemsConcentrations_getUcdItems(this._pointer));
             }
         }
 
@@ -236,8 +235,7 @@ namespace DorroRo.Domain
             get
             {
                 // Wrapped even when zero, so callers get a list object rather than null.
-                var pointer = UcdPosologyUnitsAndItemsConcentrations_getUcdPosologyUnits(this._pointer);
-                return new UcdPosologyUnitList(pointer);
+                return new UcdPosologyUnitList(UcdPosologyUnitsAndItemsConcentrations_getUcdPosologyUnits(this._pointer));
             }
         }
 

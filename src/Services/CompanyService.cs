@@ -45,15 +45,14 @@ namespace DorroRo.Services
 
         public PagedResultCompany GetAllCompanies(int pageNumber, int pageSize)
         {
-            // The casts are no-ops on values that are already int; the page arguments go to the
-            // native side as given, with no range check here.
-            int p = CompanyService_getAllCompanies(this.vapi, (int)pageNumber, (int)pageSize);
+            // The page arguments go to the native side as given, with no range check here.
+            int p = CompanyService_getAllCompanies(this.vapi, pageNumber, pageSize);
             return (p != 0) ? new PagedResultCompany(p) : null;
         }
 
         public Company SearchById(int companyId)
         {
-            int p = CompanyService_searchById(this.vapi, (int)companyId);
+            int p = CompanyService_searchById(this.vapi, companyId);
             return (p != 0) ? new Company(p) : null;
         }
 
@@ -67,19 +66,19 @@ namespace DorroRo.Services
 
         public CompanyCompanyTypeCoupleList SearchByPackId(int packId)
         {
-            int p = CompanyService_searchByPackId(this.vapi, (int)packId);
+            int p = CompanyService_searchByPackId(this.vapi, packId);
             return (p != 0) ? new CompanyCompanyTypeCoupleList(p) : null;
         }
 
         public CompanyCompanyTypeCoupleList SearchByPackageId(int packageId)
         {
-            int p = CompanyService_searchByPackageId(this.vapi, (int)packageId);
+            int p = CompanyService_searchByPackageId(this.vapi, packageId);
             return (p != 0) ? new CompanyCompanyTypeCoupleList(p) : null;
         }
 
         public Company SearchByProductId(int productId)
         {
-            int p = CompanyService_searchByProductId(this.vapi, (int)productId);
+            int p = CompanyService_searchByProductId(this.vapi, productId);
             return (p != 0) ? new Company(p) : null;
         }
     }

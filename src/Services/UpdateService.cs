@@ -32,8 +32,7 @@ namespace DorroRo.Services
         public bool DownloadUpdate()
         {
             // The native boolean result is returned as is, with no other error reporting.
-            var p = UpdateService_downloadUpdate(vapi);
-            return p;
+            return UpdateService_downloadUpdate(vapi);
         }
 
         public Domain.UpdateInfo GetUpdateInfo()
@@ -50,8 +49,7 @@ namespace DorroRo.Services
         public bool InstallUpdate()
         {
             // Returns the native success flag of the install step.
-            var p = UpdateService_installUpdate(vapi);
-            return p;
+            return UpdateService_installUpdate(vapi);
         }
 
         [DllImport("dorroro.dll")]
