@@ -72,12 +72,12 @@ namespace DorroRo.Domain
             {
                 // Native code returns seconds since 1970-01-01 UTC, and 0 means the date is not
                 // set.
-                long timespan = Smr_getDate(_pointer);
-                if (timespan != 0)
+                long seconds = Smr_getDate(_pointer);
+                if (seconds != 0)
                 {
                     // Example: 86400 gives 1970-01-02 00:00 UTC. The resulting DateTime is UTC,
                     // not local time.
-                    return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds(timespan);
+                    return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds(seconds);
                 }
 
                 // An unset date comes back as DateTime.MinValue, which callers can test for.

@@ -54,11 +54,11 @@ namespace DorroRo.Services
             // Copies the sequence into an array because the native call needs contiguous ints and
             // their count; an empty sequence sends length 0, and a null one throws before the
             // native call.
-            int[] _param_routeIds = new List<int>(routeIds).ToArray();
+            int[] routeIdsArray = new List<int>(routeIds).ToArray();
             // The array length is passed separately since the native side is not given the managed
             // array length.
-            int pointer = AdministrationRouteService_searchByIds(vapi, _param_routeIds,
-                            _param_routeIds.Length);
+            int pointer = AdministrationRouteService_searchByIds(vapi, routeIdsArray,
+                            routeIdsArray.Length);
             if (pointer != 0)
             {
                 return new Domain.RouteList(pointer);

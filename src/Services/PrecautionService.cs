@@ -140,9 +140,9 @@ namespace DorroRo.Services
             // Copies the sequence into an array, because P/Invoke can only marshal an array. A
             // null sequence throws here, before any native call is made. An empty one is sent as a
             // zero-length array.
-            int[] _tmp_cim10Ids = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
+            int[] cim10Ids_array = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
             
-            pointer = PrecautionService_searchByCommonNameGroupIdAndCim10Ids(vapi, commonNameGroupId, _tmp_cim10Ids, _tmp_cim10Ids.Length);
+            pointer = PrecautionService_searchByCommonNameGroupIdAndCim10Ids(vapi, commonNameGroupId, cim10Ids_array, cim10Ids_array.Length);
 
             if (pointer != 0)
             {
@@ -169,9 +169,9 @@ namespace DorroRo.Services
             int pointer;
             // Same copy as in the search without children: a null sequence throws, and an empty
             // one is sent with length zero.
-            int[] _tmp_cim10Ids = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
+            int[] cim10Ids_array = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
             
-            pointer = PrecautionService_searchByCommonNameGroupIdAndCim10IdsWithChildren(vapi, commonNameGroupId, _tmp_cim10Ids, _tmp_cim10Ids.Length);
+            pointer = PrecautionService_searchByCommonNameGroupIdAndCim10IdsWithChildren(vapi, commonNameGroupId, cim10Ids_array, cim10Ids_array.Length);
 
             if (pointer != 0)
             {
@@ -213,13 +213,13 @@ namespace DorroRo.Services
             // Example: 2000-01-01 00:00 gives 946684800. The subtraction ignores DateTimeKind, so
             // a local time is treated as if it were UTC. A missing date sends a null pointer, not
             // the value 0, so 1970-01-01 itself stays distinct from "unknown".
-            long __tmp_dateOfBirth = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
             // Points to the local variable on the stack. This is valid because the native call
             // finishes before the method returns, so the pointer must not be kept by the native
             // side.
-            IntPtr _tmp_dateOfBirth = dateOfBirth.HasValue ? new IntPtr(&__tmp_dateOfBirth) : IntPtr.Zero;
+            IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
             
-            pointer = PrecautionService_searchByCommonNameGroupIdAndEpp(vapi, commonNameGroupId, _tmp_dateOfBirth, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
+            pointer = PrecautionService_searchByCommonNameGroupIdAndEpp(vapi, commonNameGroupId, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
 
             if (pointer != 0)
             {
@@ -259,15 +259,15 @@ namespace DorroRo.Services
             int pointer;
             // Copying to an array fixes the count that is passed. A null sequence throws before
             // the native call.
-            int[] _tmp_commonNameGroupIds = new System.Collections.Generic.List<int>(commonNameGroupIds).ToArray();
+            int[] commonNameGroupIds_array = new System.Collections.Generic.List<int>(commonNameGroupIds).ToArray();
             // Same epoch-seconds conversion as in SearchByCommonNameGroupIdAndEpp. A date before
             // 1970 gives a negative value.
-            long __tmp_dateOfBirth = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
             // Stack address of the seconds value. It only stays valid for the length of the native
             // call below.
-            IntPtr _tmp_dateOfBirth = dateOfBirth.HasValue ? new IntPtr(&__tmp_dateOfBirth) : IntPtr.Zero;
+            IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
             
-            pointer = PrecautionService_searchByCommonNameGroupIdsAndEpp(vapi, _tmp_commonNameGroupIds, _tmp_commonNameGroupIds.Length, _tmp_dateOfBirth, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
+            pointer = PrecautionService_searchByCommonNameGroupIdsAndEpp(vapi, commonNameGroupIds_array, commonNameGroupIds_array.Length, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
 
             if (pointer != 0)
             {
@@ -367,14 +367,14 @@ namespace DorroRo.Services
             int pointer;
             // The product ids are snapshotted into an array. A lazy sequence is enumerated exactly
             // once here.
-            int[] _tmp_productIds = new System.Collections.Generic.List<int>(productIds).ToArray();
+            int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
             // Epoch seconds as above. Example: 1985-06-15 00:00 UTC gives 487641600.
-            long __tmp_dateOfBirth = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
             // Passes null when the date of birth is unknown. Otherwise it passes the address of
             // the local, which lives only for this call.
-            IntPtr _tmp_dateOfBirth = dateOfBirth.HasValue ? new IntPtr(&__tmp_dateOfBirth) : IntPtr.Zero;
+            IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
             
-            pointer = PrecautionService_searchByProductIdsAndEpp(vapi, _tmp_productIds, _tmp_productIds.Length, _tmp_dateOfBirth, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
+            pointer = PrecautionService_searchByProductIdsAndEpp(vapi, productIds_array, productIds_array.Length, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
 
             if (pointer != 0)
             {
@@ -398,10 +398,10 @@ namespace DorroRo.Services
             int pointer;
             // Both sequences are copied before the call, and each is passed with its own length.
             // Either one being null throws.
-            int[] _tmp_productIds = new System.Collections.Generic.List<int>(productIds).ToArray();
-            int[] _tmp_cim10Ids = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
+            int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
+            int[] cim10Ids_array = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
             
-            pointer = PrecautionService_searchPrecautionCim10CoupleAndChildrenByIds(vapi, _tmp_productIds, _tmp_productIds.Length, _tmp_cim10Ids, _tmp_cim10Ids.Length);
+            pointer = PrecautionService_searchPrecautionCim10CoupleAndChildrenByIds(vapi, productIds_array, productIds_array.Length, cim10Ids_array, cim10Ids_array.Length);
 
             if (pointer != 0)
             {
@@ -425,10 +425,10 @@ namespace DorroRo.Services
             int pointer;
             // Same copying as SearchPrecautionCim10CoupleAndChildrenByIds. Only the native entry
             // point differs.
-            int[] _tmp_productIds = new System.Collections.Generic.List<int>(productIds).ToArray();
-            int[] _tmp_cim10Ids = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
+            int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
+            int[] cim10Ids_array = new System.Collections.Generic.List<int>(cim10Ids).ToArray();
             
-            pointer = PrecautionService_searchPrecautionCim10CoupleByIds(vapi, _tmp_productIds, _tmp_productIds.Length, _tmp_cim10Ids, _tmp_cim10Ids.Length);
+            pointer = PrecautionService_searchPrecautionCim10CoupleByIds(vapi, productIds_array, productIds_array.Length, cim10Ids_array, cim10Ids_array.Length);
 
             if (pointer != 0)
             {
@@ -462,13 +462,13 @@ namespace DorroRo.Services
         {
             int pointer;
             // Product ids are copied to an array for marshalling. A null sequence throws.
-            int[] _tmp_productIds = new System.Collections.Generic.List<int>(productIds).ToArray();
+            int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
             // Same epoch-seconds conversion and null-pointer handling for a missing date as in the
             // other patient searches.
-            long __tmp_dateOfBirth = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
-            IntPtr _tmp_dateOfBirth = dateOfBirth.HasValue ? new IntPtr(&__tmp_dateOfBirth) : IntPtr.Zero;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
             
-            pointer = PrecautionService_searchPrecautionEPPCoupleByIds(vapi, _tmp_productIds, _tmp_productIds.Length, _tmp_dateOfBirth, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
+            pointer = PrecautionService_searchPrecautionEPPCoupleByIds(vapi, productIds_array, productIds_array.Length, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
 
             if (pointer != 0)
             {

@@ -16,7 +16,7 @@ namespace DorroRo.Services
         private static extern int RedundantInteractionService_searchRedundantInteraction(int vapi, int[] productIds, int nproductIds);
 
         [DllImport("dorroro.dll")]
-        private static extern int RedundantInteractionService_searchRedundantInteractionByCommonNameGroupIds(int instance, int[] commonNameGroupIds, int ncommonNameGroupIds);
+        private static extern int RedundantInteractionService_searchRedundantInteractionByCommonNameGroupIds(int vapi, int[] commonNameGroupIds, int ncommonNameGroupIds);
 
         [DllImport("dorroro.dll")]
         private static extern int RedundantInteractionService_searchRedundantInteractionByProductIds(int vapi, int[] productIds, int nproductIds);

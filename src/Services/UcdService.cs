@@ -104,11 +104,11 @@ namespace DorroRo.Services
 		{
 			// Each sequence is copied to an array because the native call takes a raw array plus
 			// an explicit length; a null sequence throws here before any native call.
-			var array = new List<MarketStatus>(marketStatuses).ToArray();
-			var array2 = new List<Aggregate>(aggregates).ToArray();
+			var marketStatusArray = new List<MarketStatus>(marketStatuses).ToArray();
+			var aggregateArray = new List<Aggregate>(aggregates).ToArray();
 			// The name is marshalled as an ANSI C string, so characters outside the current code
 			// page may not survive.
-			var pointer = UcdService_getAllUcdFull(this.vapi, name, ucdApiFilter, array, array.Length, array2, array2.Length, pageNumber, pageSize);
+			var pointer = UcdService_getAllUcdFull(this.vapi, name, ucdApiFilter, marketStatusArray, marketStatusArray.Length, aggregateArray, aggregateArray.Length, pageNumber, pageSize);
 			// A zero handle from the native side means no result, and the method returns null
 			// instead of an empty page.
 			if (pointer != 0)
@@ -128,10 +128,10 @@ namespace DorroRo.Services
 		{
 			// Ids are copied into an array so their count can be passed with them; a null sequence
 			// throws before the native call.
-			var array = new List<int>(ucdIds).ToArray();
-			var array2 = new List<Aggregate>(aggregates).ToArray();
+			var ucdIdArray = new List<int>(ucdIds).ToArray();
+			var aggregateArray = new List<Aggregate>(aggregates).ToArray();
 			// Zero from the native call gives null, not an empty list.
-			var pointer = UcdService_getAllUcdFullByIds(this.vapi, array, array.Length, array2, array2.Length);
+			var pointer = UcdService_getAllUcdFullByIds(this.vapi, ucdIdArray, ucdIdArray.Length, aggregateArray, aggregateArray.Length);
 			if (pointer != 0)
 			{
 				return new UcdFullList(pointer);

@@ -20,10 +20,10 @@ namespace DorroRo.Services
             int p;
             // The sequence is copied into an array because the native call needs contiguous
             // strings and their count.
-            string[] u = (new List<string>(hmkIds)).ToArray();
+            string[] hmkIdsArray = (new List<string>(hmkIds)).ToArray();
             // Each string is marshalled as an ANSI C string, so characters outside the ANSI code
             // page may not survive.
-            p = UtilitiesService_getCompositeIdFromHMK(vapi, u, u.Length);
+            p = UtilitiesService_getCompositeIdFromHMK(vapi, hmkIdsArray, hmkIdsArray.Length);
 
             // A zero handle from the native side means no map, and null is returned.
             if (p != 0)
