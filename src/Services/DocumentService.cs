@@ -53,11 +53,11 @@ namespace DorroRo.Services
 	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getMonoForPackId")]
 	    private static extern int DocumentService_getMonoForPackId(int vapi,int packId);
 		/// <summary>
-		/// Separate native entry point from the PackId variant above, even though both take a pack
-		/// id; the two are not interchangeable.
+		/// Separate native entry point from the PackId variant above: it takes a package id, and
+		/// the two are not interchangeable.
 		/// </summary>
 		[DllImport("dorroro.dll", EntryPoint = "DocumentService_getMonoForPackageId")]
-		private static extern int DocumentService_getMonoForPackageId(int vapi, int packId);
+		private static extern int DocumentService_getMonoForPackageId(int vapi, int packageId);
 	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getMonoForProductId")]
 	    private static extern int DocumentService_getMonoForProductId(int vapi,int productId);
 	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getMonoForUcdId")]
@@ -77,7 +77,7 @@ namespace DorroRo.Services
 	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getVdfForPackId")]
 	    private static extern int DocumentService_getVdfForPackId(int vapi,int packId);
 		[DllImport("dorroro.dll", EntryPoint = "DocumentService_getVdfForPackageId")]
-		private static extern int DocumentService_getVdfForPackageId(int vapi, int packId);
+		private static extern int DocumentService_getVdfForPackageId(int vapi, int packageId);
 	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getVdfForProductId")]
 	    private static extern int DocumentService_getVdfForProductId(int vapi,int productId);
 	    [DllImport("dorroro.dll", EntryPoint="DocumentService_getVdfForUcdId")]
@@ -233,13 +233,12 @@ namespace DorroRo.Services
         }
 
 		/// <summary>
-		/// Calls the PackageId entry point rather than the PackId one, although the parameter is
-		/// named packId in both.
+		/// Calls the PackageId entry point rather than the PackId one.
 		/// </summary>
-		public DorroRo.Domain.Document GetMonoForPackageId(int packId)
+		public DorroRo.Domain.Document GetMonoForPackageId(int packageId)
 		{
 			int ptr = 0;
-			ptr = DocumentService_getMonoForPackageId(vapi, packId);
+			ptr = DocumentService_getMonoForPackageId(vapi, packageId);
 			if (ptr != 0)
 				return new DorroRo.Domain.Document(ptr);
 			return null;
@@ -322,13 +321,12 @@ namespace DorroRo.Services
         }
 
 		/// <summary>
-		/// Uses the PackageId entry point; the argument is still passed through unchanged as
-		/// packId.
+		/// Uses the PackageId entry point, as GetMonoForPackageId does.
 		/// </summary>
-		public DorroRo.Domain.Document GetVdfForPackageId(int packId)
+		public DorroRo.Domain.Document GetVdfForPackageId(int packageId)
 		{
 			int ptr = 0;
-			ptr = DocumentService_getVdfForPackageId(vapi, packId);
+			ptr = DocumentService_getVdfForPackageId(vapi, packageId);
 			if (ptr != 0)
 				return new DorroRo.Domain.Document(ptr);
 			return null;
