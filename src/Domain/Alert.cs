@@ -100,7 +100,7 @@ public class Alert : DalverexBean {
     public DateTime EndDate {
         get {
             long time = Alert_getEndDate(_pointer);
-            return (time == 0) ? new DateTime() : new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(time);
+            return (time == 0) ? new DateTime() : DateTime.UnixEpoch.AddSeconds(time);
         }
     }
 
@@ -144,7 +144,7 @@ public class Alert : DalverexBean {
     public DateTime StartDate {
         get {
             long time = Alert_getStartDate(_pointer);
-            return (time == 0) ? new DateTime() : new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(time);
+            return (time == 0) ? new DateTime() : DateTime.UnixEpoch.AddSeconds(time);
         }
     }
 

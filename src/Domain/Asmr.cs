@@ -36,7 +36,7 @@ namespace DorroRo.Domain {
         /// The native value is seconds since the Unix epoch in UTC, so 86400 gives 1970-01-02 00:00
         /// UTC. Zero maps to default(DateTime), which has Kind Unspecified.
         /// </summary>
-        public DateTime Date { get { long l = Asmr_getDate(_pointer); if (l != 0) { return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Add(TimeSpan.FromSeconds(l)); } return new DateTime(); } }
+        public DateTime Date { get { long l = Asmr_getDate(_pointer); if (l != 0) { return DateTime.UnixEpoch.Add(TimeSpan.FromSeconds(l)); } return new DateTime(); } }
         public AsmrDegree Degree { get { return Asmr_getDegree(_pointer); } }
         public int Id { get { return Asmr_getId(_pointer); } }
         public String Url { get { return Marshal.PtrToStringAnsi(Asmr_getUrl(_pointer)); } }

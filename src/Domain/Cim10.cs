@@ -40,7 +40,7 @@ namespace DorroRo.Domain {
         /// The native value is Unix seconds in UTC, so 3600 gives 1970-01-01 01:00 UTC. Zero gives
         /// default(DateTime), with Kind Unspecified.
         /// </summary>
-        public DateTime SourceDate { get { long l = Cim10_getSourceDate(_pointer); if (l != 0) { return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Add(TimeSpan.FromSeconds(l)); } return new DateTime(); } }
+        public DateTime SourceDate { get { long l = Cim10_getSourceDate(_pointer); if (l != 0) { return DateTime.UnixEpoch.Add(TimeSpan.FromSeconds(l)); } return new DateTime(); } }
         public int TypeId { get { return Cim10_getTypeId(_pointer); } }
         public String TypeLabel { get { return Marshal.PtrToStringAnsi(Cim10_getTypeLabel(_pointer)); } }
     }

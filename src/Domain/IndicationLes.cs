@@ -96,7 +96,7 @@ namespace DorroRo.Domain
         public DateTime EndDate {
             get {
                 Int64 nativeResult = IndicationLes_getEndDate(this._pointer);
-                return (nativeResult != 0) ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds(nativeResult) : default(DateTime);
+                return (nativeResult != 0) ? DateTime.UnixEpoch + TimeSpan.FromSeconds(nativeResult) : default(DateTime);
             }
         }
 
@@ -125,7 +125,7 @@ namespace DorroRo.Domain
         public DateTime StartDate {
             get {
                 Int64 nativeResult = IndicationLes_getStartDate(this._pointer);
-                return (nativeResult != 0) ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds(nativeResult) : default(DateTime);
+                return (nativeResult != 0) ? DateTime.UnixEpoch + TimeSpan.FromSeconds(nativeResult) : default(DateTime);
             }
         }
     }

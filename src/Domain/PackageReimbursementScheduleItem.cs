@@ -46,7 +46,7 @@ namespace DorroRo.Domain {
 					return default(DateTime);
 				// The native value is seconds since the Unix epoch, returned as UTC; for example
 				// 86400 becomes 2 January 1970 00:00 UTC.
-				return new DateTime( 1970, 1, 1, 0, 0, 0, DateTimeKind.Utc ).Add( TimeSpan.FromSeconds( time ) );
+				return DateTime.UnixEpoch.Add( TimeSpan.FromSeconds( time ) );
 			}
 		}
 		public Reference Reference {
@@ -82,7 +82,7 @@ namespace DorroRo.Domain {
 				// Zero yields DateTime.MinValue, as in EndDate.
 				if(time == 0)
 					return default(DateTime);
-				return new DateTime( 1970, 1, 1, 0, 0, 0, DateTimeKind.Utc ).Add( TimeSpan.FromSeconds( time ) );
+				return DateTime.UnixEpoch.Add( TimeSpan.FromSeconds( time ) );
 			}
 		}
 		[DllImport("dorroro.dll", CharSet = CharSet.Ansi)]

@@ -140,7 +140,7 @@ namespace DorroRo.Domain
 				// Example: a value of 86400 gives 1970-01-02 00:00 UTC.
 				long dateSeconds = PrescriptionLineAnalysis_getEndDate(_pointer);
 				if (dateSeconds != 0) {
-				    return new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds ((double)dateSeconds);
+				    return DateTime.UnixEpoch + TimeSpan.FromSeconds ((double)dateSeconds);
 				}
 
 				// A zero value maps to DateTime.MinValue, not to a date in 1970, so check for
@@ -169,7 +169,7 @@ namespace DorroRo.Domain
 				// not set.
 				long dateSeconds = PrescriptionLineAnalysis_getStartDate(_pointer);
 				if (dateSeconds != 0) {
-				    return new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds ((double)dateSeconds);
+				    return DateTime.UnixEpoch + TimeSpan.FromSeconds ((double)dateSeconds);
 				}
 
 				// An unset start date is returned as default(DateTime).

@@ -63,7 +63,7 @@ namespace DorroRo.Domain
                 // Zero is read as "no date" and returns DateTime.MinValue, not the epoch itself.
                 if (timestamp != 0)
                 {
-                    return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds(timestamp);
+                    return DateTime.UnixEpoch + TimeSpan.FromSeconds(timestamp);
                 }
                 else
                 {

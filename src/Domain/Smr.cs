@@ -77,7 +77,7 @@ namespace DorroRo.Domain
                 {
                     // Example: 86400 gives 1970-01-02 00:00 UTC. The resulting DateTime is UTC,
                     // not local time.
-                    return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc) + TimeSpan.FromSeconds(seconds);
+                    return DateTime.UnixEpoch + TimeSpan.FromSeconds(seconds);
                 }
 
                 // An unset date comes back as DateTime.MinValue, which callers can test for.

@@ -115,7 +115,7 @@ namespace DorroRo.Domain
                 {
                     // The native value is seconds since the Unix epoch in UTC; for example 86400
                     // gives 1970-01-02 00:00 UTC.
-                    return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(value);
+                    return DateTime.UnixEpoch.AddSeconds(value);
                 }
                 else
                 {
@@ -191,7 +191,7 @@ namespace DorroRo.Domain
                 if (value != 0)
                 {
                     // Seconds since the Unix epoch in UTC, the same conversion as the GHS date.
-                    return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(value);
+                    return DateTime.UnixEpoch.AddSeconds(value);
                 }
                 else
                 {

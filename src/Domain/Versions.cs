@@ -39,7 +39,7 @@ namespace DorroRo.Domain
         /// <summary>
         /// Native dates are seconds since the Unix epoch in UTC; zero means unset.
         /// </summary>
-        static readonly DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        static readonly DateTime startTime = DateTime.UnixEpoch;
         public DateTime DataExpiryDate
         {
             get

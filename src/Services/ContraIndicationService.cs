@@ -180,7 +180,7 @@ namespace DorroRo.Services
             // Date of birth is sent as whole seconds since 1970-01-01 UTC, with fractions cut off;
             // for example 1970-01-02 00:00 gives 86400. The subtraction ignores the Kind of the
             // value passed in, so a local time is treated as if it were UTC.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - new System.DateTime(1970, 01, 01, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - DateTime.UnixEpoch).TotalSeconds : 0;
             // A null date becomes a null pointer rather than zero seconds, so the native side can
             // tell "unknown" apart from the 1970 epoch itself.
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? (IntPtr)(&dateOfBirth_timestamp) : IntPtr.Zero;
@@ -213,7 +213,7 @@ namespace DorroRo.Services
             int[] commonNameGroupIds_array = new System.Collections.Generic.List<int>(commonNameGroupIds).ToArray();
             // Same conversion as the single-group search: whole seconds since the UTC epoch, and a
             // null pointer when no date is given.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - new System.DateTime(1970, 01, 01, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - DateTime.UnixEpoch).TotalSeconds : 0;
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? (IntPtr)(&dateOfBirth_timestamp) : IntPtr.Zero;
                     
             // The stack pointer is valid only for the duration of this native call.
@@ -292,7 +292,7 @@ namespace DorroRo.Services
             int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
             // Date of birth is handled as in the other profile searches, and a null value is sent
             // as a null pointer.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - new System.DateTime(1970, 01, 01, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - DateTime.UnixEpoch).TotalSeconds : 0;
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? (IntPtr)(&dateOfBirth_timestamp) : IntPtr.Zero;
                     
             ptr = ContraIndicationService_searchByProductsIdsAndEpp(vapi, productIds_array, productIds_array.Length, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
@@ -376,7 +376,7 @@ namespace DorroRo.Services
             int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
             // Epoch-seconds conversion, with a null pointer when no date is given; the pointer
             // lives only as long as this call.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - new System.DateTime(1970, 01, 01, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)((DateTime)dateOfBirth - DateTime.UnixEpoch).TotalSeconds : 0;
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? (IntPtr)(&dateOfBirth_timestamp) : IntPtr.Zero;
                     
             ptr = ContraIndicationService_searchContraIndicationEPPCoupleByIds(vapi, productIds_array, productIds_array.Length, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);

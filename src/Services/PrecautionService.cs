@@ -213,7 +213,7 @@ namespace DorroRo.Services
             // Example: 2000-01-01 00:00 gives 946684800. The subtraction ignores DateTimeKind, so
             // a local time is treated as if it were UTC. A missing date sends a null pointer, not
             // the value 0, so 1970-01-01 itself stays distinct from "unknown".
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - DateTime.UnixEpoch).TotalSeconds : 0;
             // Points to the local variable on the stack. This is valid because the native call
             // finishes before the method returns, so the pointer must not be kept by the native
             // side.
@@ -262,7 +262,7 @@ namespace DorroRo.Services
             int[] commonNameGroupIds_array = new System.Collections.Generic.List<int>(commonNameGroupIds).ToArray();
             // Same epoch-seconds conversion as in SearchByCommonNameGroupIdAndEpp. A date before
             // 1970 gives a negative value.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - DateTime.UnixEpoch).TotalSeconds : 0;
             // Stack address of the seconds value. It only stays valid for the length of the native
             // call below.
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
@@ -369,7 +369,7 @@ namespace DorroRo.Services
             // once here.
             int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
             // Epoch seconds as above. Example: 1985-06-15 00:00 UTC gives 487641600.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - DateTime.UnixEpoch).TotalSeconds : 0;
             // Passes null when the date of birth is unknown. Otherwise it passes the address of
             // the local, which lives only for this call.
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
@@ -465,7 +465,7 @@ namespace DorroRo.Services
             int[] productIds_array = new System.Collections.Generic.List<int>(productIds).ToArray();
             // Same epoch-seconds conversion and null-pointer handling for a missing date as in the
             // other patient searches.
-            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds : 0;
+            long dateOfBirth_timestamp = dateOfBirth.HasValue ? (long)(dateOfBirth.GetValueOrDefault() - DateTime.UnixEpoch).TotalSeconds : 0;
             IntPtr dateOfBirth_ptr = dateOfBirth.HasValue ? new IntPtr(&dateOfBirth_timestamp) : IntPtr.Zero;
             
             pointer = PrecautionService_searchPrecautionEPPCoupleByIds(vapi, productIds_array, productIds_array.Length, dateOfBirth_ptr, weight, breastfeeding, weeksOfAmenorrhoea, creatinClearance, gender);
