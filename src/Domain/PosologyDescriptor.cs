@@ -161,7 +161,7 @@ namespace DorroRo.Domain
         }
 
         /// <summary>
-        /// DoseList range which defines the frequency of taken for the described drug compositions in the specified posology.
+        /// Dose range which defines the frequency of taken for the described drug compositions in the specified posology.
         /// </summary>
         /// <value>
         /// The frequency range.

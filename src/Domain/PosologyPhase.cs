@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace DorroRo.Domain
 {
 	/**
-	 * Classe pour d√©crire un DalverexBean
+	 * Classe pour décrire un DalverexBean
 	 */
 
 	public class PosologyPhase : DalverexBean

@@ -3,23 +3,23 @@ using System.Runtime.InteropServices;
 namespace DorroRo.Domain
 {
 	/**
-	 * Classe pour d√©crire une liste de PosologyPhase
+	 * Classe pour décrire une liste de PosologyPhase
 	 */
 
 	public class PosologyPhaseList : AbstractDalverexList<PosologyPhase>
 	{
      #region DllImport    
 /*		/**
-		 * M√©thode pour r√cup√®rer l'item se trouvant √  l'index donn√© dans la liste en param√®tre
+		 * Méthode pour récupérer l'item se trouvant à l'index donné dans la liste en paramètre
 		 * @param list le pointeur sur la liste
-		 * @param index l'index auquel on veut r√cup√®rer la PosologyPhase
+		 * @param index l'index auquel on veut récupérer la PosologyPhase
 		 * @return le pointeur sur la PosologyPhase
 		 */
 		[DllImport("dorroro.dll", EntryPoint="PosologyPhaseList_getItem")]
 		internal static extern int PosologyPhaseList_getItem(int list, int index);
 
 /*		/**
-		 * M√©thode pour r√cup√®rer la taille du tableau de PosologyPhase
+		 * Méthode pour récupérer la taille du tableau de PosologyPhase
 		 * @param list le pointeur sur la liste
 		 * @return la taille de la liste
 		 */
@@ -27,8 +27,8 @@ namespace DorroRo.Domain
 		internal static extern int PosologyPhaseList_getCount(int list);
 
 /*		/**
-		 * M√©thode pour lib√èrer la liste
-		 * @param list le pointeur sur la liste √  lib√èrer
+		 * Méthode pour libérer la liste
+		 * @param list le pointeur sur la liste à libérer
 		 */
 		[DllImport("dorroro.dll", EntryPoint="PosologyPhaseList_release")]
 		internal static extern void PosologyPhaseList_release(int list);

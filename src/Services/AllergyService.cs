@@ -155,8 +155,8 @@ public class AllergyService : AbstractDalverexService<AllergyService> {
     }
 
     /// <summary>
-    /// Same inputs as the method above, but the result is wrapped as a
-    /// CommonNameGroupAllergyCouples rather than a list type.
+    /// Same inputs as GetAlertsOnCommonNameGroupActivePrincipleAllergiesClass, but the result is
+    /// wrapped as a CommonNameGroupAllergyCouples rather than a list type.
     /// </summary>
     public CommonNameGroupAllergyCouples SearchCommonNameGroupAllergyClassAlerts(IEnumerable<int> commonNameGroupIds, IEnumerable<int> allergyIds) {
         int p;

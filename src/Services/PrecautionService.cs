@@ -205,7 +205,7 @@ namespace DorroRo.Services
         /// <returns>Precautions and contraindications matching the 
         ///       specified <see cref="DorroRo.Domain.CommonNameGroup">CommonNameGroup</see>
         /// and possibly overridden
-        /// by the <see cref="DorroRo.Domain.Patient">Patient</see> informations, NULL if nothing found.</returns>
+        /// by the Patient informations, NULL if nothing found.</returns>
         public unsafe CommonNameGroupPrecautionEppList SearchByCommonNameGroupIdAndEpp(int commonNameGroupId, DateTime? dateOfBirth, int weight, Breastfeeding breastfeeding, int weeksOfAmenorrhoea, int creatinClearance, Gender gender)
         {
             int pointer;
@@ -253,7 +253,7 @@ namespace DorroRo.Services
         /// <returns>Precautions and contraindications matching the 
         ///       specified <see cref="DorroRo.Domain.CommonNameGroup">CommonNameGroup</see>
         /// and possibly overridden
-        /// by the <see cref="DorroRo.Domain.Patient">Patient</see> informations, NULL if nothing found.</returns>
+        /// by the Patient informations, NULL if nothing found.</returns>
         public unsafe CommonNameGroupPrecautionEppList SearchByCommonNameGroupIdsAndEpp(System.Collections.Generic.IEnumerable<int> commonNameGroupIds, DateTime? dateOfBirth, int weight, Breastfeeding breastfeeding, int weeksOfAmenorrhoea, int creatinClearance, Gender gender)
         {
             int pointer;

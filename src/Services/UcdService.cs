@@ -121,7 +121,7 @@ namespace DorroRo.Services
 		/// <summary>
 		/// Search for the UcdFulls filter by the params
 		/// </summary>
-		/// <param name="ucdIds">the product ids searched</param>
+		/// <param name="ucdIds">the ucd ids searched</param>
 		/// <param name="aggregates">fills the aggregates fields of the result with some given values</param>
 		/// <returns>a <see cref="Domain.UcdFullList"/> containing the list of ucdFulls</returns>
 		public UcdFullList GetAllUcdFullByIds(IEnumerable<int> ucdIds, IEnumerable<Aggregate> aggregates)
@@ -182,7 +182,7 @@ namespace DorroRo.Services
 		/// <summary>
 		/// Get posology units
 		/// </summary>
-		/// <param name="ucdId">the id of the product</param>
+		/// <param name="ucdId">the id of the ucd</param>
 		/// <returns>a <see cref="Domain.ConvertibleUnitList"/> containing the list of posology's units</returns>
 		public ConvertibleUnitList GetUnits(int ucdId)
 		{
@@ -233,7 +233,7 @@ namespace DorroRo.Services
 		/// Get the ucds associated to a common name id
 		/// </summary>
 		/// <param name="commonNameGroupId">the common name id</param>
-		/// <returns>a <see cref="Domain.UcdList"/> containing the list of products corresponding to the common name id</returns>
+		/// <returns>a <see cref="Domain.UcdList"/> containing the list of ucds corresponding to the common name id</returns>
 		public UcdList SearchByCommonNameGroupId(int commonNameGroupId)
 		{
 			var pointer = UcdService_searchByCommonNameGroupId(this.vapi, commonNameGroupId);
