@@ -4,8 +4,7 @@ using DorroRo.Services;
 namespace DorroRo
 {
     /// <summary>
-    /// The start: opens a native session on the data at a path and hands out every service bound
-    /// to it.
+    /// Opens a native session on the data at a path and hands out every service bound to it.
     /// </summary>
     public class DorroRoProvider : IDorroRoProvider
     {

@@ -113,7 +113,7 @@ namespace DorroRo.Tests
             var service = vapi.ContraIndicationService;
             Assert.Equal(new[] { 72 }, service.SearchByProductsIdsAndEpp(new[] { 11 }, null, 0, Breastfeeding.NO, 0, 0, (Gender)1).Select(c => c.ContraIndication.Id));
             Assert.Equal(new[] { 70 }, service.SearchByProductsIdsAndEpp(new[] { 11 }, Born2000, 0, Breastfeeding.NO, 0, 0, (Gender)1).Select(c => c.ContraIndication.Id));
-            Assert.Null(service.SearchByProductsIdsAndEpp(new[] { 11 }, new DateTime(1970, 1, 1), 0, Breastfeeding.NO, 0, 0, (Gender)1));
+            Assert.Null(service.SearchByProductsIdsAndEpp(new[] { 11 }, DateTime.UnixEpoch, 0, Breastfeeding.NO, 0, 0, (Gender)1));
         }
 
         [Fact]

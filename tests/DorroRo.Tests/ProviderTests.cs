@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DorroRo.Tests
 {
-    public class StartTests
+    public class ProviderTests
     {
         [Fact]
         public void ProviderHandsOutEveryServiceBoundToTheSession()
