@@ -229,7 +229,7 @@ typedef struct {
 static int meets(int h, const Cond *c)
 {
     Field *f = field(obj(h), c->f);
-    const char *v = get_str(h, c->f);
+    const char *v = f ? f->val : NULL;
     int all = 1;
     switch (c->kind) {
     case HOLDS: return holds_any(h, c->f, c->ids, c->n);
@@ -287,14 +287,14 @@ static int couple(int s, const char *type, const char *left, int a, const char *
 }
 
 /* Couples of the given records with the records that their field names, of those given. */
-static int pairs(int s, const char *type, const char *left, const int *ids, int n, const char *f,
-                 const char *other, const int *oids, int on, const char *right, const char *ctype)
+static int pairs(int s, const char *type, const int *ids, int n, const char *f,
+                 const char *other, const int *oids, int on, const char *ctype)
 {
     int *c = malloc(sizeof(int) * (n * on + 1)), nc = 0;
     for (int i = 0; i < n; i++)
         for (int j = 0; j < on; j++) {
             int a = find(s, type, ids[i]), b = find(s, other, oids[j]);
-            if (a && b && holds(a, f, oids[j])) c[nc++] = couple(s, ctype, left, a, right, b);
+            if (a && b && holds(a, f, oids[j])) c[nc++] = couple(s, ctype, type, a, other, b);
         }
     int h = nc ? mklist(s, c, nc) : 0;
     free(c);
@@ -411,7 +411,6 @@ static int with_children(int s, const char *type, const int *given, int n, int *
         memcpy(*out + total, kids, sizeof(int) * nk);
         total += nk;
         free(kids);
-        if (!nk) break;
     }
     return total;
 }
@@ -503,13 +502,13 @@ static int hmk_map(int s, const char **keys, int n)
     { Cond c[7] = {COND(HOLDS, #f, a, n)}; char b[6][24]; return search(v, #t, c, 1 + epp(c + 1, b, dob, weight, breastfeeding, weeks, clearance, gender), 0); }
 /* alerts: couples of the given records with the given others that their field names */
 #define PAIRS(fn, t, f, o, ct) int fn(int v, const int *a, int n, const int *b, int m) \
-    { return pairs(v, #t, #t, a, n, #f, #o, b, m, #o, #ct); }
+    { return pairs(v, #t, a, n, #f, #o, b, m, #ct); }
 #define PAIRS_IN(fn, t, f, o, ct, bt) int fn(int v, const int *a, int n, const int *b, int m) \
-    { return wrap(v, #bt, "Couples", pairs(v, #t, #t, a, n, #f, #o, b, m, #o, #ct)); }
+    { return wrap(v, #bt, "Couples", pairs(v, #t, a, n, #f, #o, b, m, #ct)); }
 /* redundant interactions: couples of the given records that name a same interaction */
 #define SAME_PAIRS(fn, t, ct) int fn(int v, const int *a, int n) { return same_pairs(v, #t, a, n, "InteractionId", #t "1", #t "2", #ct); }
-/* documents of a product, pack or UCD: all, of a kind (their Type field; Mono and Vdf give one), or of document types */
-#define DOCS(fn, f) int fn(int v, int id) { return FIND(Document, 0, COND(HOLDS, #f, &id, 1)); }
+/* documents of the record that field f names: all, of a kind (their Type field; Mono and Vdf give one), or of document types */
+#define DOCS(fn, f) BY(fn, Document, f)
 #define DOCS_OF(fn, f, kind, one) int fn(int v, int id) { const char *k = #kind; return FIND(Document, one, COND(HOLDS, #f, &id, 1), COND(STREQ, "Type", 0, 1, 0, &k)); }
 #define DOCS_TYPED(fn, f) int fn(int v, const int *types, int n, int id) \
     { return FIND(Document, 0, COND(HOLDS, #f, &id, 1), COND(HOLDS, "DocumentType", types, n)); }
